@@ -1,0 +1,265 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO.Ports;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using InTheHand.Net.Bluetooth;
+using Microsoft.Win32;
+using static BatchCapture.Global;
+
+namespace BatchCapture
+{
+    public partial class MainForm : Form
+    {
+        internal static WiredCommunication usbDevice;
+
+        #region Comport Buttons
+
+        private void ConnectionComport_btn_Click(object sender, EventArgs e)
+        {
+            // The dialog starts from the current value, and it is written back only on OK. Cancel
+            // leaves ConfigValue unchanged.
+            ModeSelect ms = new ModeSelect(usbDevice.ConfigValue);
+            if (ms.ShowDialog() == DialogResult.OK)
+                usbDevice.ConfigValue = ms.ConfigurationInt;
+        }
+
+        #endregion Comport Buttons
+
+        #region ListBoxes
+
+        private void CustomMessages_drop_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // A null selection or no selected connection (-1) is ignored silently.
+            if (customMessages_drop.SelectedItem != null)
+                if (SelectedConnection >= 0)
+                {
+                    // The item order in customMessages_drop must match these indexes. Reordering
+                    // the list changes which control message is sent.
+                    if (customMessages_drop.SelectedIndex == 0)
+                    {
+                        ControlWrench(BTControlMessage.Information);
+                    }
+                    else if (customMessages_drop.SelectedIndex == 1)
+                    {
+                        ControlWrench(BTControlMessage.ClearEprom);
+                    }
+                    else if (customMessages_drop.SelectedIndex == 2)
+                    {
+                        ControlWrench(BTControlMessage.Lock);
+                    }
+                    else if (customMessages_drop.SelectedIndex == 3)
+                    {
+                        ControlWrench(BTControlMessage.Unlock);
+                    }
+                    else if (customMessages_drop.SelectedIndex == 4)
+                    {
+                        //$PTCFG,2019-09-05T09:21:18,10000,2019-09-05
+                        string classID = "$PTCFG,";
+                        string timestamp = (DateTime.Now).ToString("yyyy-MM-ddTHH:mm:ss");
+                        string configuration = ",10000,";
+                        DateTime date = DateTime.Now;
+                        date = date.AddYears(0);
+                        // Sends the class ID, the current timestamp, ",10000," and a trailing date
+                        // taken from the same clock.
+                        string expiry = classID + timestamp + configuration + date.ToString("yyyy-MM-dd");
+                        BtConnections[SelectedConnection].SendMessage(expiry, true);
+                    }
+                }
+        }
+
+        private void BtconnectionListbox_DoubleClick(object sender, EventArgs e)
+        {
+            int index = btconnectionListbox.SelectedIndex;
+            // SelectedIndex is -1 when nothing is selected, so the range check keeps the cast and
+            // clipboard call from running then.
+            if (index >= 0 && index < btconnectionListbox.Items.Count)
+            {
+                string tempString = (string)btconnectionListbox.SelectedItem;
+                Clipboard.SetText(tempString);
+            }
+        }
+
+        private void CustomMessages_drop_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            // Enter sends the typed text as it stands, not a predefined message. The sent text is
+            // echoed into the connection list.
+            if (e.KeyChar == Convert.ToChar(Keys.Return) && customMessages_drop.Focused)
+            {
+                if (SelectedConnection > -1)
+                {
+                    string tempString = customMessages_drop.Text;
+                    BtConnections[SelectedConnection].SendMessage(tempString, false);
+                    btconnectionListbox.Items.Add(tempString);
+                }
+                // Handled is set even when nothing is sent, so Enter gets no default handling in
+                // the box.
+                e.Handled = true;
+            }
+        }
+
+        #endregion ListBoxes
+
+        #region Toolstrip
+
+        private void saveToFileToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            ResultsSave();
+        }
+
+        private void ClearResultsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            //Check here for data
+            if (Results_DGV.RowCount > 0)
+            {
+                // Confirmation is asked only when there are rows to lose.
+                if (MessageBox.Show("Are you sure you want to clear all results?", "Warning", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                {
+                    Results_DGV.Rows.Clear();
+                }
+            }
+        }
+
+        private void AboutToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string versionInfo = FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location).FileVersion;
+            MessageBox.Show("Current Software Version: " + versionInfo.ToString(), "Device information", MessageBoxButtons.OK);
+        }
+
+        #endregion Toolstrip
+
+        #region Cue UI BUTTON
+
+        private void ClearSequence_btn_Click(object sender, EventArgs e)
+        {
+            Clear();
+            presetQue.Clear();
+        }
+
+        #endregion Cue UI Button
+
+        #region Buttons
+
+        private void hoverButton7_Click(object sender, EventArgs e)
+        {
+            Results_DGV.Rows.Clear();
+            Results_DGV.DataBindings.Clear();
+            ToggleLauncher();
+        }
+
+        private void buttonModified2_Click(object sender, EventArgs e)
+        {
+            // Layout is suspended so the rebuild lays out once at ResumeLayout instead of after
+            // every change.
+            results_ui.SuspendLayout();
+            InitBatchCaptureUi(true);
+            results_ui.ResumeLayout();
+        }
+
+        private void hoverButton8_Click(object sender, EventArgs e)
+        {
+            if (SelectedConnection > 1)
+            {
+                MessageBox.Show("Please select inital device to connect with before continuing.");
+                return;
+            }
+
+            Development.ProcessTorqueShellView processView = new Development.ProcessTorqueShellView(BtConnections);
+
+            processView.Show();
+        }
+
+        #endregion Buttons
+
+        #region Cue Changer
+
+        private void HoverButton5_Click(object sender, EventArgs e)
+        {
+            PresetHandles presetform = new PresetHandles();
+            presetform.ShowDialog();
+            if (presetform.DialogResult == DialogResult.OK)
+            {
+                DataTable handles = presetform.HandlesCollection;
+            }
+        }
+
+        #endregion Cue Changer
+
+        #region BluetoothCon
+
+        private void ManageCon_btn_Click(object sender, EventArgs e)
+        {
+            // if no bluetooth radio is available, the connect bluetooth button will try to connect it.
+            if (NoRadioFound && !AttemptBTStart())
+                return;
+
+            bluetoothConnectionForm f = new bluetoothConnectionForm (false, null);
+            // The form may already be disposed once its constructor finishes, and ShowDialog on a
+            // disposed form throws.
+            if (!f.IsDisposed)
+                f.ShowDialog();
+        }
+        #endregion BluetoothCon
+
+        /// <summary>
+        /// Colours each '_'-separated entry of the queue by the matching character in resSatus: N
+        /// yellow, G chartreuse, B red, anything else gainsboro. resSatus must have at least as
+        /// many entries as the queue has segments. An empty queue still gives one zero-length
+        /// segment.
+        /// </summary>
+        private void ColorWheelQueue(string queue)
+        {
+            // Running start offset in presetQue. Each step adds the segment length plus one for
+            // the '_' separator. For "A1_B22_C" the segments start at 0, 3 and 7.
+            int x = 0;
+            string[] strings = queue.Split('_');
+            for (int i = 0; i < strings.Length; i++)
+            {
+                if (resSatus[i] == 'N') //                NOT_TESTED
+                {
+                    presetQue.SelectionStart = x;
+                    presetQue.SelectionLength = (strings[i]).Length;
+                    presetQue.SelectionColor = Color.Black; //Font Color
+                    presetQue.SelectionBackColor = Color.Yellow;
+                    x += (strings[i]).Length + 1;
+                }
+                else if (resSatus[i] == 'G')
+                {
+                    presetQue.SelectionStart = x;
+                    presetQue.SelectionLength = (strings[i]).Length;
+                    presetQue.SelectionColor = Color.Black; //Font Color
+                    presetQue.SelectionBackColor = Color.Chartreuse;
+                    x += (strings[i]).Length + 1;
+                }
+                else if (resSatus[i] == 'B')
+                {
+                    presetQue.SelectionStart = x;
+                    presetQue.SelectionLength = (strings[i]).Length;
+                    presetQue.SelectionColor = Color.Black; //Font Color
+                    presetQue.SelectionBackColor = Color.Red;
+                    x += (strings[i]).Length + 1;
+                }
+                else
+                {
+                    presetQue.SelectionStart = x;
+                    presetQue.SelectionLength = (strings[i]).Length;
+                    presetQue.SelectionColor = Color.Black; //Font Color
+                    presetQue.SelectionBackColor = Color.Gainsboro;
+                    x += (strings[i]).Length + 1;
+                }
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace BatchCapture
+{
+    public partial class wheelTorque : Form
+    {
+    }
+}
