@@ -1,5 +1,9 @@
 using System;
+using System.ComponentModel;
 using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Text;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO.Ports;
@@ -9,12 +13,95 @@ using System.Windows.Forms;
 using InTheHand.Net.Bluetooth;
 using Microsoft.Win32;
 using static BatchCapture.Global;
+using Common;
 
 namespace BatchCapture
 {
     public partial class MainForm : Form
     {
-        internal static WiredCommunication usbDevice;
+        /// <summary>
+        /// The list separator of the current culture: "," for English, ";" for German. Saved files
+        /// say which one they use in a first line "sep=".
+        /// </summary>
+        public static string listSperator = CultureInfo.CurrentCulture.TextInfo.ListSeparator;
+
+        /// <summary>
+        /// One status character per queue entry: N not tested, G good, B bad.
+        /// </summary>
+        private string resSatus = "";
+
+        internal static BindingList<BlueToothConnection> BtConnections => _btConnections;
+
+        /// <summary>
+        /// The latest connection, or -1 when there is none.
+        /// </summary>
+        internal int SelectedConnection => BtConnections.Count - 1;
+
+        public MainForm()
+        {
+            InitializeComponent();
+        }
+
+        #region Batch capture
+
+        private void ToggleLauncher()
+        {
+            launcher_pan.Visible = !launcher_pan.Visible;
+            results_ui.Visible = !launcher_pan.Visible;
+        }
+
+        private void InitBatchCaptureUi(bool show)
+        {
+            if (Results_DGV.ColumnCount == 0)
+                foreach (string name in Enum.GetNames(typeof(ResultsColumns)))
+                    Results_DGV.Columns.Add(name, name);
+            results_ui.Visible = show;
+            launcher_pan.Visible = !show;
+        }
+
+        private void Clear()
+        {
+            resSatus = "";
+        }
+
+        private void ControlWrench(BTControlMessage message)
+        {
+            BtConnections[SelectedConnection].SendMessage("$PTCMD," + message, true);
+        }
+
+        private void ResultsSave()
+        {
+            using (SaveFileDialog dialog = new SaveFileDialog { Filter = "CSV (*.csv)|*.csv|Text (*.txt)|*.txt" })
+                if (dialog.ShowDialog() == DialogResult.OK)
+                    ResultsSave(dialog.FileName);
+        }
+
+        /// <summary>
+        /// Writes the headers and rows, each field quoted and joined by listSperator, as
+        /// WrenchHandleIO writes handles: a .csv file starts with "sep=".
+        /// </summary>
+        private void ResultsSave(string path)
+        {
+            using (StreamWriter writer = new StreamWriter(new FileStream(path, FileMode.Create), Encoding.ASCII))
+            {
+                if (Path.GetExtension(path).Equals(".csv", StringComparison.OrdinalIgnoreCase))
+                    writer.WriteLine("sep=" + listSperator);
+                string[] fields = new string[Results_DGV.ColumnCount];
+                foreach (DataGridViewColumn column in Results_DGV.Columns)
+                    fields[column.Index] = "\"" + column.HeaderText + "\"";
+                writer.WriteLine(string.Join(listSperator, fields));
+                foreach (DataGridViewRow row in Results_DGV.Rows)
+                {
+                    if (row.IsNewRow)
+                        continue;
+                    foreach (DataGridViewCell cell in row.Cells)
+                        fields[cell.ColumnIndex] = "\"" + Convert.ToString(cell.Value, CultureInfo.CurrentCulture) + "\"";
+                    writer.WriteLine(string.Join(listSperator, fields));
+                }
+            }
+        }
+
+        #endregion Batch capture
 
         #region Comport Buttons
 

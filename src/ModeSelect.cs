@@ -178,8 +178,9 @@ namespace BatchCapture
 
         private void Ok_btn_Click(object sender, EventArgs e)
         {
-            // ORs in the bit of every ticked box. No bit is cleared here, so bits already in
-            // ConfigurationInt stay set.
+            // The value is rebuilt from the boxes: the bit of every ticked box, so an unticked
+            // box clears its bit.
+            ConfigurationInt = 0;
             for(int i=0;i<this.checkBoxes.Count;i++)
             {
                 if(checkBoxes[i].Checked)

@@ -3,18 +3,6 @@ using System;
 namespace BatchCapture
 {
     /// <summary>
-    /// Contract shared by received results. Mode is kept only on the Result class.
-    /// </summary>
-    public interface IResult
-    {
-        long TestId { get; set; }
-        string WrenchID { get; set; }
-        TorqueUnits Units { get; set; }
-        string TransducerID { get; set; }
-        DateTime RecieveTime { get; set; }
-        string Text { get; set; }
-    }
-    /// <summary>
     /// Base record for a received result. Both value constructors stamp RecieveTime when the object
     /// is built.
     /// </summary>

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Threading.Tasks;
 using HidLibrary;
-using EnumComparison;
+using static BatchCapture.EnumComparison;
 using System.IO.Ports;
 using System.Text;
 using BatchCapture.ObjectsandStructures;
@@ -785,14 +785,14 @@ namespace BatchCapture
                     Click = false;
 
                 if (Convert.ToBoolean(value & 0x1000))
-                    Bit14 = true;
-                else
-                    Bit14 = false;
-
-                if (Convert.ToBoolean(value & 0x2000))
                     Installed = true;
                 else
                     Installed = false;
+
+                if (Convert.ToBoolean(value & 0x2000))
+                    Bit14 = true;
+                else
+                    Bit14 = false;
 
                 if (Convert.ToBoolean(value & 0x4000))
                     Pk1 = true;
@@ -1572,7 +1572,7 @@ namespace BatchCapture
         /// </summary>
         internal bool StoreToWrench()
         {
-            if (VersPCB > PCBVersion.UNKNOWN)
+            if (VersPCB > PCBVersion.UNCONF)
             {
                 if (WrenchStatus < WrenchConnectionStatus.Connected)
                     return false;
@@ -2038,7 +2038,7 @@ namespace BatchCapture
                         VersPCB = PCBVersion.STM32;
                     else if (message.Count > 5 && message[message.Count - 1] == 90)
                         VersPCB = PCBVersion.RFMASTER;
-                    if (VersPCB != PCBVersion.UNKNOWN)
+                    if (VersPCB != PCBVersion.UNCONF)
                     {
                         // Version bytes are ASCII digits. Bytes '4', '1' and '2' at positions 1, 3
                         // and 4 give 4 + 12/100 = 4.12.

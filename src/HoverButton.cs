@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace BatchCapture
+{
+    /// <summary>
+    /// The flat button used on the program's screens.
+    /// </summary>
+    public class HoverButton : Button
+    {
+    }
+}
