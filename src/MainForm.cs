@@ -59,6 +59,19 @@ namespace BatchCapture
             launcher_pan.Visible = !show;
         }
 
+        /// <summary>
+        /// Adds one captured result to the grid. Columns without a value stay empty.
+        /// </summary>
+        private void AddResultRow(System.Collections.Generic.IDictionary<ResultsColumns, object> values)
+        {
+            if (Results_DGV.ColumnCount == 0)
+                InitBatchCaptureUi(false);
+            object[] cells = new object[Results_DGV.ColumnCount];
+            foreach (var value in values)
+                cells[(int)value.Key] = value.Value;
+            Results_DGV.Rows.Add(cells);
+        }
+
         private void Clear()
         {
             resSatus = "";
