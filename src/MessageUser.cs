@@ -174,7 +174,7 @@ namespace BatchCapture
             // rather than written into the SQL text.
             tag=tag.Replace("\"","");
             Preset param;
-            using (SQLiteCommand command = new SQLiteCommand())
+            using (SQLiteCommand command = new SQLiteCommand(BatchCapture.DAL.Database.Open()))
             {
                 command.CommandText = "SELECT TorqueHigh, TorqueLow, TargetTorque, AngleMin, AngleMax, Cycles, Units, JobName FROM SavedParameters WHERE TagID=@Tag ".ToString();
 

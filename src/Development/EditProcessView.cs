@@ -149,7 +149,7 @@ namespace BatchCapture.Development
 
         private void AddProcessButton_Click(object sender, EventArgs e)
         {
-            if (System.Windows.MessageBox.Show("All unsaved current sequence information will be lost on beginning a new process." + Environment.NewLine + " Do you wish to continue?", "Continue?", System.Windows.MessageBoxButton.YesNo) == System.Windows.MessageBoxResult.No)
+            if (MessageBox.Show("All unsaved current sequence information will be lost on beginning a new process." + Environment.NewLine + " Do you wish to continue?", "Continue?", MessageBoxButtons.YesNo) == DialogResult.No)
             {
                 return;
             }

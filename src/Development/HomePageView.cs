@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using BatchCapture.Controls.Events;
+using BatchCapture.User;
 
 namespace BatchCapture.Development
 {
@@ -24,10 +25,10 @@ namespace BatchCapture.Development
 
         public void UserChanged()
         {
-            // Permissions are compared by order: below User2 process setup is disabled, below
-            // User3 user management is. DimGray marks a disabled button; Transparent lets its
+            // Permissions are compared by order: below Supervisor process setup is disabled, below
+            // Administrator user management is. DimGray marks a disabled button; Transparent lets its
             // image show.
-            if (MainForm.CurrentUser.UserDetails.Permissions < Permissions.PermissionSet.User2)
+            if (MainForm.CurrentUser.UserDetails.Permissions < Permissions.Supervisor)
             {
                 StepConfig_button.Enabled = false;
                 StepConfig_button.BackColor = System.Drawing.Color.DimGray;
@@ -37,7 +38,7 @@ namespace BatchCapture.Development
                 StepConfig_button.Enabled = true;
                 StepConfig_button.BackColor = System.Drawing.Color.Transparent;
             }
-            if (MainForm.CurrentUser.UserDetails.Permissions < Permissions.PermissionSet.User3)
+            if (MainForm.CurrentUser.UserDetails.Permissions < Permissions.Administrator)
             {
                 Usercontrol_btn.Enabled = false;
                 Usercontrol_btn.BackColor = System.Drawing.Color.DimGray;
