@@ -16,7 +16,7 @@ namespace BatchCapture.Controls
                 prompt.Text = caption;
                 prompt.ClientSize = new Size(360, 110);
                 prompt.FormBorderStyle = FormBorderStyle.FixedDialog;
-                prompt.StartPosition = FormStartPosition.CenterParent;
+                prompt.StartPosition = FormStartPosition.CenterScreen;
                 prompt.MinimizeBox = false;
                 prompt.MaximizeBox = false;
                 var label = new Label { Left = 10, Top = 10, Width = 340, Text = text };

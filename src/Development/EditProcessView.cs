@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using BatchCapture.Controls.Events;
+using BatchCapture.DAL;
 using BatchCapture.ObjectsandStructures.ProcessTorque;
 
 namespace BatchCapture.Development
@@ -50,6 +52,10 @@ namespace BatchCapture.Development
                 _process = p;
             }
             _process.Sequences.ListChanged += SequenceList_ListChanged;
+            foreach (var saved in ProcessStore.LoadProcesses())
+            {
+                SelectProcessCombo.Items.Add(saved.Name);
+            }
         }
 
         /// <summary>Handles the sequence Binding List change</summary>
@@ -134,8 +140,39 @@ namespace BatchCapture.Development
             OnViewComplete(new ProcessTorqueViewEventArgs(GeneralTorqueViewsEnum.WorkOrderParameter, true));
         }
 
+        /// <summary>
+        /// Loads the chosen saved process into the working one. Its lists are filled one item at a
+        /// time, so each added sequence builds its view.
+        /// </summary>
         private void EditProcess_button_Click(object sender, EventArgs e)
         {
+            var saved = ProcessStore.LoadProcesses().FirstOrDefault(x => x.Name == SelectProcessCombo.SelectedItem as string);
+            if (saved == null)
+            {
+                return;
+            }
+            _process.Clear();
+            flowLayoutPanel1.Controls.Clear();
+            _process.Id = saved.Id;
+            _process.Name = saved.Name;
+            _process.DateCreated = saved.DateCreated;
+            _process.Creator = saved.Creator;
+            _process.Version = saved.Version;
+            foreach (var parameter in saved.Parameters)
+            {
+                _process.Parameters.Add(parameter);
+            }
+            foreach (var permissions in saved.Permissions)
+            {
+                _process.Permissions.Add(permissions);
+            }
+            foreach (var sequence in saved.Sequences)
+            {
+                _process.Sequences.Add(sequence);
+            }
+            AddSequenceButton.Enabled = true;
+            RetireProcess_button.Enabled = true;
+            DefineProperty_Button.Enabled = true;
         }
 
         private void SelectProcess_combo_SelectedIndexChanged(object sender, EventArgs e)
@@ -145,6 +182,31 @@ namespace BatchCapture.Development
 
         private void RetireProcess_button_Click(object sender, EventArgs e)
         {
+            if (MessageBox.Show("Retire " + SelectProcessCombo.Text + "? It will no longer be offered for jobs.", "Retire Process", MessageBoxButtons.YesNo) == DialogResult.No)
+            {
+                return;
+            }
+            RetireProcess();
+        }
+
+        /// <summary>Retires the chosen process: its file leaves the saved processes and its name the list.</summary>
+        internal void RetireProcess()
+        {
+            var name = SelectProcessCombo.SelectedItem as string;
+            var saved = ProcessStore.LoadProcesses().FirstOrDefault(x => x.Name == name);
+            if (saved != null)
+            {
+                ProcessStore.RetireProcess(saved.Id);
+            }
+            if (name != null)
+            {
+                SelectProcessCombo.Items.Remove(name);
+            }
+            _process.Clear();
+            flowLayoutPanel1.Controls.Clear();
+            AddSequenceButton.Enabled = false;
+            RetireProcess_button.Enabled = false;
+            DefineProperty_Button.Enabled = false;
         }
 
         private void AddProcessButton_Click(object sender, EventArgs e)

@@ -96,10 +96,16 @@ namespace BatchCapture.Development
             Picture_box.Invalidate();
         }
 
+        /// <summary>
+        /// The owner removes the sequence; the view removes itself, and the panel it leaves is laid
+        /// out again (Mono leaves a scrolled panel's views overlapping otherwise).
+        /// </summary>
         private void Delete_btn_Click(object sender, EventArgs e)
         {
+            var panel = Parent;
             DisposeMe?.Invoke(this, EventArgs.Empty);
             Dispose();
+            panel?.PerformLayout();
         }
 
         /// <summary>Places a stud with the chosen preset where the picture was clicked.</summary>

@@ -5,20 +5,12 @@ namespace BatchCapture.ObjectsandStructures.ProcessTorque.Helpers
     /// </summary>
     internal static class ProcessValidation
     {
-        /// <summary>The first fault found; index is the position of the faulty parameter or sequence.</summary>
+        /// <summary>The first fault found; index is the position of the incomplete sequence.</summary>
         internal static ProcessValidationError Validate(this ITorqueProcessParameter process, out int index)
         {
             index = -1;
             if (process.Name == null || process.Name.Trim().Length < 3)
                 return ProcessValidationError.Name;
-            for (int i = 0; i < process.Parameters.Count; i++)
-            {
-                if (!process.Parameters[i].IsValid())
-                {
-                    index = i;
-                    return ProcessValidationError.ParmeterCount;
-                }
-            }
             if (process.Sequences.Count == 0)
                 return ProcessValidationError.SequencesCount;
             for (int i = 0; i < process.Sequences.Count; i++)
@@ -42,8 +34,6 @@ namespace BatchCapture.ObjectsandStructures.ProcessTorque.Helpers
                     return "The process has no sequences.";
                 case ProcessValidationError.SequenceAt:
                     return "Sequence " + (index + 1) + " needs a name, a picture and studs that each have a valid preset.";
-                case ProcessValidationError.ParmeterCount:
-                    return "Work order parameter " + (index + 1) + " has no name.";
                 default:
                     return error.ToString();
             }
