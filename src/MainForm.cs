@@ -70,6 +70,15 @@ namespace BatchCapture
             foreach (var value in values)
                 cells[(int)value.Key] = value.Value;
             Results_DGV.Rows.Add(cells);
+            // The first untested queue entry takes this result: G when successful, else B.
+            int next = resSatus.IndexOf('N');
+            if (next >= 0)
+            {
+                object ok;
+                values.TryGetValue(ResultsColumns.Successful, out ok);
+                resSatus = resSatus.Remove(next, 1).Insert(next, true.Equals(ok) ? "G" : "B");
+                ColorWheelQueue(presetQue.Text);
+            }
         }
 
         private void Clear()
@@ -283,6 +292,14 @@ namespace BatchCapture
             if (presetform.DialogResult == DialogResult.OK)
             {
                 DataTable handles = presetform.HandlesCollection;
+                // One "<breakpoint> <units>" entry per handle, each starting untested.
+                string[] entries = new string[handles.Rows.Count];
+                for (int i = 0; i < entries.Length; i++)
+                    entries[i] = handles.Rows[i]["BreakPoint"] + " " + TorqueUnitHelper.GetString((TorqueUnits)handles.Rows[i]["Units"]);
+                presetQue.Text = string.Join("_", entries);
+                resSatus = new string('N', entries.Length);
+                if (entries.Length > 0)
+                    ColorWheelQueue(presetQue.Text);
             }
         }
 

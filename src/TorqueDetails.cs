@@ -185,8 +185,7 @@ namespace BatchCapture
                 Anchor = AnchorStyles.None,
                 Minimum = new decimal(0),
                 Maximum = new decimal(5000),
-                DecimalPlaces = 2,
-                AutoSize = true
+                DecimalPlaces = 2
             };
             // Only a positive torque is preloaded. A value above the 5000 maximum makes
             // NumericUpDown throw.
@@ -290,12 +289,12 @@ namespace BatchCapture
             tableLayoutPanel1.RowCount++;
             
             //add input
-            Color txtColor = Color.FromArgb(0, (handleColor.G + 128) % 255, (handleColor.B + 128) % 255, (handleColor.G + 128) % 255);
+            Color txtColor = Color.FromArgb(255, (handleColor.G + 128) % 255, (handleColor.B + 128) % 255, (handleColor.G + 128) % 255);
             Button colorBtn = new Button()
             {
                 Name = "ColorButton",
                 BackColor = handleColor,
-                Text = handleColor.ToKnownColor().ToString(),
+                Text = handleColor.Name,
                 ForeColor = txtColor,
                 Dock = DockStyle.Fill,
                 TextAlign = ContentAlignment.MiddleCenter,

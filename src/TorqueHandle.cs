@@ -31,6 +31,9 @@ namespace BatchCapture{
                 string[] testSepArray = new string[] { MainForm.listSperator };
                 while (!fileReader.EndOfStream) {
                     string line = fileReader.ReadLine();
+                    // An invalid handle was written as an empty line.
+                    if (line.Length == 0)
+                        continue;
                     // A "sep=" line is skipped in any file, but only a .csv takes its last
                     // character as the separator.
                     if (line.ToLower().StartsWith("sep=")) {
