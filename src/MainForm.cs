@@ -292,15 +292,22 @@ namespace BatchCapture
             if (presetform.DialogResult == DialogResult.OK)
             {
                 DataTable handles = presetform.HandlesCollection;
-                // One "<breakpoint> <units>" entry per handle, each starting untested.
-                string[] entries = new string[handles.Rows.Count];
-                for (int i = 0; i < entries.Length; i++)
-                    entries[i] = handles.Rows[i]["BreakPoint"] + " " + TorqueUnitHelper.GetString((TorqueUnits)handles.Rows[i]["Units"]);
-                presetQue.Text = string.Join("_", entries);
-                resSatus = new string('N', entries.Length);
-                if (entries.Length > 0)
-                    ColorWheelQueue(presetQue.Text);
+                LoadQueue(handles);
             }
+        }
+
+        /// <summary>
+        /// Shows one "breakpoint units" entry per handle, '_'-separated, each starting untested (N).
+        /// </summary>
+        private void LoadQueue(DataTable handles)
+        {
+            string[] entries = new string[handles.Rows.Count];
+            for (int i = 0; i < entries.Length; i++)
+                entries[i] = handles.Rows[i]["BreakPoint"] + " " + TorqueUnitHelper.GetString((TorqueUnits)handles.Rows[i]["Units"]);
+            presetQue.Text = string.Join("_", entries);
+            resSatus = new string('N', entries.Length);
+            if (entries.Length > 0)
+                ColorWheelQueue(presetQue.Text);
         }
 
         #endregion Cue Changer
