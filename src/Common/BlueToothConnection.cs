@@ -5,6 +5,10 @@ namespace Common
     /// </summary>
     public class BlueToothConnection
     {
+        public event System.EventHandler<BatchCapture.NewBluetoothResultEventArgs> NewResult;
+
+        internal System.ComponentModel.BindingList<BatchCapture.SmartPreset> Results { get; } = new System.ComponentModel.BindingList<BatchCapture.SmartPreset>();
+
         public void SendMessage(string message, bool report)
         {
             throw new System.NotImplementedException();

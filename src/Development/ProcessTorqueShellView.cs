@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using BatchCapture.Controls;
 using BatchCapture.Controls.Events;
 using BatchCapture.DAL;
+using BatchCapture.ObjectsandStructures.BluetoothMessages.MTorque;
 using BatchCapture.ObjectsandStructures.ProcessTorque;
 using BatchCapture.User;
 using Common;
@@ -25,6 +26,12 @@ namespace BatchCapture.Development
         /// one starts with each visit from Home.
         /// </summary>
         private EditProcessView _editView;
+
+        /// <summary>The job being tightened, and the wrench its tests go to.</summary>
+        private ITorqueProcessResult _job;
+        private BlueToothConnection _wrench;
+        private int _testId;
+        private DateTime _sentAt;
 
         public ProcessTorqueShellView(BindingList<BlueToothConnection> connections)
         {
@@ -102,6 +109,16 @@ namespace BatchCapture.Development
                 case GeneralTorqueViewsEnum.UserControl:
                     next = Subscribe(new UserManagementView());
                     break;
+                case GeneralTorqueViewsEnum.JobSelection:
+                    var jobs = new JobSelectionView();
+                    jobs.NewAction += Jobs_NewAction;
+                    next = Subscribe(jobs);
+                    break;
+                case GeneralTorqueViewsEnum.Tightening:
+                    var tightening = new TighteningView(_job);
+                    tightening.NewAction += Tightening_NewAction;
+                    next = Subscribe(tightening);
+                    break;
                 default:
                     next = Subscribe(new HomePageView());
                     break;
@@ -127,6 +144,59 @@ namespace BatchCapture.Development
         private void View_ViewComplete(object sender, ProcessTorqueViewEventArgs e)
         {
             ShowView(e.NewView);
+        }
+
+        /// <summary>Starts the job the user set up: its process as saved, then tightening.</summary>
+        private void Jobs_NewAction(object sender, ProcessTorqueMessageEventArgs e)
+        {
+            var job = ((IStartJobView)sender).SelectedJob;
+            var process = ProcessStore.LoadProcesses().First(p => p.Id == job.ReferenceId);
+            _job = ProcessTorqueFactory.CreateProcessResult(process, job);
+            ShowView(GeneralTorqueViewsEnum.Tightening);
+        }
+
+        /// <summary>Sends the stud's preset command to the latest connected wrench.</summary>
+        private void Tightening_NewAction(object sender, ProcessTorqueMessageEventArgs e)
+        {
+            if (_connections.Count == 0)
+            {
+                MessageBox.Show("No wrench connected");
+                return;
+            }
+            if (_wrench != _connections[_connections.Count - 1])
+            {
+                if (_wrench != null)
+                    _wrench.NewResult -= Wrench_NewResult;
+                _wrench = _connections[_connections.Count - 1];
+                _wrench.NewResult += Wrench_NewResult;
+            }
+            var preset = ((TighteningView)sender).TestStud.Point.Preset;
+            _sentAt = DateTime.Now;
+            _wrench.SendMessage(new SmartPresetCommand((int)preset.PresetId, preset.Name, ++_testId).TestText, true);
+        }
+
+        /// <summary>A reading from the wrench becomes the result of the stud under test.</summary>
+        private void Wrench_NewResult(object sender, NewBluetoothResultEventArgs e)
+        {
+            if (e.Type != BTControlMessage.smartPreset || !(_current is TighteningView view))
+                return;
+            var reading = _connections[e.ConnNo].Results[e.ResNo].Result;
+            view.RecordResult(new ProccesTorqueDataResult(reading.Torque, reading.Angle, reading.JustMove)
+            {
+                Mode = reading.Mode,
+                Units = reading.Units,
+                WrenchID = reading.WrenchID,
+                TestId = reading.TestId,
+                RecieveTime = reading.RecieveTime,
+                Duration = (reading.RecieveTime - _sentAt).TotalSeconds
+            });
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            if (_wrench != null)
+                _wrench.NewResult -= Wrench_NewResult;
+            base.OnFormClosed(e);
         }
 
         private void Home_btn_Click(object sender, EventArgs e)
