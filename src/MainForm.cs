@@ -33,13 +33,14 @@ namespace BatchCapture
         internal static BindingList<BlueToothConnection> BtConnections => _btConnections;
 
         /// <summary>
-        /// The latest connection, or -1 when there is none.
+        /// The connection the user last connected or chose, or -1 when there is none.
         /// </summary>
-        internal int SelectedConnection => BtConnections.Count - 1;
+        internal static int SelectedConnection { get; set; } = -1;
 
         public MainForm()
         {
             InitializeComponent();
+            BtConnections.ListChanged += BtConnections_ListChanged;
         }
 
         #region Batch capture
@@ -261,7 +262,7 @@ namespace BatchCapture
 
         private void hoverButton8_Click(object sender, EventArgs e)
         {
-            if (SelectedConnection > 1)
+            if (SelectedConnection < 0)
             {
                 MessageBox.Show("Please select inital device to connect with before continuing.");
                 return;
@@ -301,6 +302,65 @@ namespace BatchCapture
             // disposed form throws.
             if (!f.IsDisposed)
                 f.ShowDialog();
+        }
+
+        /// <summary>
+        /// A new connection is selected and shows its messages and results here; a removed one
+        /// renumbers the rest and moves the selection.
+        /// </summary>
+        private void BtConnections_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.ItemAdded)
+            {
+                BlueToothConnection connection = BtConnections[e.NewIndex];
+                connection.NewMessage += BtConnection_NewMessage;
+                connection.NewResult += BtConnection_NewResult;
+                connection.ConnectionChanged += BtConnection_ConnectionChanged;
+                SelectedConnection = e.NewIndex;
+            }
+            else if (e.ListChangedType == ListChangedType.ItemDeleted)
+            {
+                for (int i = 0; i < BtConnections.Count; i++)
+                    BtConnections[i].ConnNo = i;
+                if (SelectedConnection == e.NewIndex)
+                    SelectedConnection = BtConnections.Count - 1;
+                else if (SelectedConnection > e.NewIndex)
+                    SelectedConnection--;
+            }
+        }
+
+        private void BtConnection_NewMessage(object sender, NewBtMessageArgs e)
+        {
+            btconnectionListbox.Items.Add(e.Text);
+        }
+
+        private void BtConnection_NewResult(object sender, NewBluetoothResultEventArgs e)
+        {
+            if (e.Type != BTControlMessage.smartPreset)
+                return;
+            SmartPreset reading = ((BlueToothConnection)sender).Results[e.ResNo];
+            AddResultRow(new System.Collections.Generic.Dictionary<ResultsColumns, object>
+            {
+                { ResultsColumns.Torque, reading.Result.Torque },
+                { ResultsColumns.Angle, reading.Result.Angle },
+                { ResultsColumns.ReadNumber, Results_DGV.RowCount + 1 },
+                { ResultsColumns.Successful, reading.IsSuccess },
+                { ResultsColumns.Date, reading.Result.RecieveTime },
+                { ResultsColumns.Units, reading.Result.Units.GetString() },
+                { ResultsColumns.WrenchId, reading.Result.WrenchID },
+                { ResultsColumns.Mode, reading.Result.Mode.GetString() },
+                { ResultsColumns.TestNumber, reading.Result.TestId },
+                { ResultsColumns.Preset, reading.Result.PresetNumber }
+            });
+        }
+
+        /// <summary>
+        /// The link dropped: the connection goes.
+        /// </summary>
+        private void BtConnection_ConnectionChanged(object sender, ConChangedArgs e)
+        {
+            ((BlueToothConnection)sender).Close();
+            BtConnections.Remove((BlueToothConnection)sender);
         }
         #endregion BluetoothCon
 
@@ -355,6 +415,7 @@ namespace BatchCapture
 
         protected override void Dispose(bool disposing)
         {
+            BtConnections.ListChanged -= BtConnections_ListChanged;
             if (disposing && (components != null))
             {
                 components.Dispose();
