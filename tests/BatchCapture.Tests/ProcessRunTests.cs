@@ -4,6 +4,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
+using System.IO.Pipes;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
 using System.Linq;
 using BatchCapture.Controls.Events;
 using BatchCapture.DAL;
@@ -102,24 +106,47 @@ namespace BatchCapture.Tests
         }
 
         [Fact]
-        public void TighteningColoursStudsByTheirPresetSendsEachTestAndFinishGoesHome()
+        public void TighteningSendsEachStudsPresetToTheWrenchColoursItsReadingAndFinishGoesHome()
         {
-            var view = Tightening(FlangeA(), out _);
-            int sent = 0;
-            view.NewAction += (s, e) => sent += e.Action == ProcessTorqueMessageAction.SendTest ? 1 : 0;
-            GeneralTorqueViewsEnum? next = null;
-            view.ViewComplete += (s, e) => next = e.NewView;
+            var process = FlangeA();
+            ProcessStore.SaveProcess(process);
+            var toApp = new AnonymousPipeServerStream(PipeDirection.Out);
+            var fromApp = new AnonymousPipeServerStream(PipeDirection.In);
+            var wrench = new StreamReader(fromApp, Encoding.ASCII);
+            var connection = new BlueToothConnection("wrench", 0, new AnonymousPipeClientStream(PipeDirection.In, toApp.ClientSafePipeHandle),
+                new AnonymousPipeClientStream(PipeDirection.Out, fromApp.ClientSafePipeHandle));
+            using (var shell = new ProcessTorqueShellView(new BindingList<BlueToothConnection> { connection }))
+            {
+                shell.ShowView(GeneralTorqueViewsEnum.JobSelection);
+                shell.Field<JobSelectionView>("_current").StartJob(process, new[] { "", "SN-123" });
+                var view = shell.Field<TighteningView>("_current");
+                foreach (var torque in new[] { 50, 58 })
+                {
+                    var stud = view.NextStud;
+                    Assert.True(view.SelectStud(stud));
+                    var command = wrench.ReadLineAsync();
+                    Assert.True(command.Wait(5000));
+                    Assert.StartsWith("$PTRQP,1,\"P1\",", command.Result);
+                    byte[] reading = Encoding.ASCII.GetBytes("$PTRQT,1,1," + torque + ",0,0,Nm,1\r\n");
+                    toApp.Write(reading, 0, reading.Length);
+                    toApp.Flush();
+                    for (int i = 0; i < 500 && stud.Results.Count == 0; i++)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(10);
+                    }
+                }
+                Assert.Equal(Color.LimeGreen, Stud(view, 1).StatusColor);
+                Assert.Equal(Color.Red, Stud(view, 2).StatusColor);
+                Assert.Equal(58, Stud(view, 2).Results[0].TorqueRes[0]);
+                Assert.Same(Stud(view, 3), view.NextStud);
 
-            Tighten(view, 1, 50);
-            Tighten(view, 2, 58);
-            Assert.Equal(2, sent);
-            Assert.Equal(Color.LimeGreen, Stud(view, 1).StatusColor);
-            Assert.Equal(Color.Red, Stud(view, 2).StatusColor);
-            Assert.Equal("op1", Stud(view, 2).Results[0].UserName);
-            Assert.Same(Stud(view, 3), view.NextStud);
-
-            view.Call("Finish_btn_Click", null, EventArgs.Empty);
-            Assert.Equal(GeneralTorqueViewsEnum.HomeView, next);
+                view.Call("Finish_btn_Click", null, EventArgs.Empty);
+                Assert.IsType<HomePageView>(shell.Field<object>("_current"));
+            }
+            connection.Close();
+            toApp.Dispose();
+            fromApp.Dispose();
         }
 
         [Theory]
