@@ -193,7 +193,7 @@ namespace BatchCapture.Development
             foreach (var stud in Sequence.DataPoints)
             {
                 var success = stud.IsSuccess();
-                stud.StatusColor = stud == NextStud ? Color.Yellow : success == null ? Color.LightGray : success.Value ? Color.LimeGreen : Color.Red;
+                stud.StatusColor = success == false ? Color.Red : stud == NextStud ? Color.Yellow : success == null ? Color.LightGray : Color.LimeGreen;
             }
         }
 
@@ -236,6 +236,19 @@ namespace BatchCapture.Development
         {
             using (var dialog = new PrintPreviewDialog { Document = CreateDocument(sections), Width = 900, Height = 700 })
             {
+                // Mono's preview has a ToolBar whose Print button prints nothing; Windows' has a ToolStrip.
+                foreach (var toolBar in dialog.Controls.OfType<ToolBar>())
+                {
+                    toolBar.ButtonClick += (s, e) =>
+                    {
+                        if (e.Button == toolBar.Buttons[0])
+                        {
+                            // The preview left its own controller on the document.
+                            dialog.Document.PrintController = new StandardPrintController();
+                            dialog.Document.Print();
+                        }
+                    };
+                }
                 dialog.ShowDialog(this);
             }
             // Printing whitens the studs and scales them to the printed picture.
