@@ -268,6 +268,8 @@ namespace BatchCapture.Development
                     MessageBox.Show("A Supervisor or above must log in.", "Supervisor log in");
                     return;
                 }
+                if (((PlacedStudControl)sender).Result != NextStud)
+                    return;
             }
             SelectStud(((PlacedStudControl)sender).Result);
         }
