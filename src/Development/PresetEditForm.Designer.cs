@@ -50,7 +50,6 @@ namespace BatchCapture.Development
             // Ok_btn
             // 
             this.Ok_btn.BackColor = Color.DimGray;
-            this.Ok_btn.DialogResult = DialogResult.OK;
             this.Ok_btn.FlatStyle = FlatStyle.Flat;
             this.Ok_btn.Font = new Font("Arial", 10F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.Ok_btn.ForeColor = Color.White;

@@ -32,8 +32,9 @@ namespace BatchCapture.Development
             if (!_preset.Validate())
             {
                 MessageBox.Show("A preset needs a name and Torque Min <= Torque Nominal <= Torque Max, with Torque Max above 0.");
-                DialogResult = DialogResult.None;
+                return;
             }
+            DialogResult = DialogResult.OK;
         }
     }
 }

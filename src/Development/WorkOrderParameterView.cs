@@ -73,10 +73,16 @@ namespace BatchCapture.Development
             return error;
         }
 
+        /// <summary>
+        /// The grid lets go of the list while rows are dropped from it, as Mono's grid loses count
+        /// of its rows otherwise.
+        /// </summary>
         private void SaveProcess_btn_Click(object sender, EventArgs e)
         {
             Parameters_dgv.EndEdit();
+            Parameters_dgv.DataSource = null;
             var error = SaveProcess(out int index);
+            Parameters_dgv.DataSource = _process.Parameters;
             if (error != ProcessValidationError.NoError)
             {
                 MessageBox.Show(ProcessValidation.GetMessage(error, index), "Process not saved");
@@ -84,6 +90,17 @@ namespace BatchCapture.Development
             }
             MessageBox.Show(_process.Name + " saved (version " + _process.Version + ").", "Process saved");
             ViewComplete?.Invoke(this, new ProcessTorqueViewEventArgs(GeneralTorqueViewsEnum.HomeView, true));
+        }
+
+        /// <summary>The process outlives this view, so the grid lets go of its list.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                Parameters_dgv.DataSource = null;
+                components?.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         private void Back_btn_Click(object sender, EventArgs e)
