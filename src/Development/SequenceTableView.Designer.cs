@@ -45,10 +45,10 @@ namespace BatchCapture.Development
             // tableLayoutPanel1
             // 
             this.tableLayoutPanel1.ColumnCount = 4;
-            this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 110F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 100F));
             this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-            this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 105F));
-            this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 105F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 95F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 95F));
             this.tableLayoutPanel1.Controls.Add(this.Index_lbl, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.Name_txt, 1, 0);
             this.tableLayoutPanel1.Controls.Add(this.Image_btn, 2, 0);
@@ -66,7 +66,7 @@ namespace BatchCapture.Development
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 36F));
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 36F));
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
-            this.tableLayoutPanel1.Size = new Size(540, 320);
+            this.tableLayoutPanel1.Size = new Size(470, 300);
             this.tableLayoutPanel1.TabIndex = 0;
             // 
             // Index_lbl
@@ -178,7 +178,7 @@ namespace BatchCapture.Development
             this.BorderStyle = BorderStyle.FixedSingle;
             this.Controls.Add(this.tableLayoutPanel1);
             this.Name = "SequenceTableView";
-            this.Size = new Size(540, 320);
+            this.Size = new Size(470, 300);
             this.tableLayoutPanel1.ResumeLayout(false);
             this.tableLayoutPanel1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.Picture_box)).EndInit();

@@ -92,12 +92,13 @@ namespace BatchCapture.Development
             ViewComplete?.Invoke(this, new ProcessTorqueViewEventArgs(GeneralTorqueViewsEnum.HomeView, true));
         }
 
-        /// <summary>The process outlives this view, so the grid lets go of its list.</summary>
+        /// <summary>The process outlives this view, so the grid and the view let go of its list.</summary>
         protected override void Dispose(bool disposing)
         {
             if (disposing)
             {
                 Parameters_dgv.DataSource = null;
+                _process.Parameters.AddingNew -= Parameters_AddingNew;
                 components?.Dispose();
             }
             base.Dispose(disposing);
