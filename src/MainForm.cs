@@ -355,11 +355,10 @@ namespace BatchCapture
         }
 
         /// <summary>
-        /// The link dropped: the connection goes.
+        /// The link dropped (the connection has closed itself): it leaves the list.
         /// </summary>
         private void BtConnection_ConnectionChanged(object sender, ConChangedArgs e)
         {
-            ((BlueToothConnection)sender).Close();
             BtConnections.Remove((BlueToothConnection)sender);
         }
         #endregion BluetoothCon

@@ -21,6 +21,7 @@ namespace Common
         private SerialPort _port;
         private Stream _input;
         private Stream _output;
+        private Thread _reader;
         private volatile bool _closed;
 
         /// <summary>
@@ -72,7 +73,8 @@ namespace Common
             ConnNo = connNo;
             _input = input;
             _output = output;
-            new Thread(ReadLines) { IsBackground = true, Name = "Bluetooth " + name }.Start();
+            _reader = new Thread(ReadLines) { IsBackground = true, Name = "Bluetooth " + name };
+            _reader.Start();
         }
 
         /// <summary>
@@ -95,6 +97,10 @@ namespace Common
             _input.Dispose();
             if (_output != _input)
                 _output.Dispose();
+            // Under Mono closing a file does not wake a read blocked on it; the reader would take
+            // the next line of a new link to the same port.
+            if (Thread.CurrentThread != _reader)
+                _reader.Abort();
         }
 
         private void ReadLines()
@@ -116,7 +122,7 @@ namespace Common
             }
             if (!_closed)
             {
-                _closed = true;
+                Close();
                 ConnectionChanged.Raise(this, new ConChangedArgs(ConnNo));
             }
         }

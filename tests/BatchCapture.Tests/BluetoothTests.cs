@@ -67,7 +67,7 @@ namespace BatchCapture.Tests
         }
 
         [Fact]
-        public void DialogConnectsAndDisconnectsAListedPort()
+        public void DialogConnectsChoosesAndDisconnectsAListedPort()
         {
             string port = "/dev/ttyUSB-test" + Process.GetCurrentProcess().Id;
             Process.Start("mkfifo", port).WaitForExit();
@@ -83,7 +83,12 @@ namespace BatchCapture.Tests
                     Assert.Equal(port, MainForm.BtConnections[1].Name);
                     Assert.Equal(1, MainForm.SelectedConnection);
 
-                    dialog.Field<ListBox>("connections_list").SelectedIndex = 1;
+                    ListBox connected = dialog.Field<ListBox>("connections_list");
+                    connected.SelectedIndex = 0;
+                    dialog.Call("Connections_list_Click", dialog, EventArgs.Empty);
+                    Assert.Equal(0, MainForm.SelectedConnection);
+
+                    connected.SelectedIndex = 1;
                     dialog.Call("Disconnect_btn_Click", dialog, EventArgs.Empty);
                     Assert.Equal(new[] { connection }, MainForm.BtConnections);
                     Assert.Equal(0, MainForm.SelectedConnection);
