@@ -102,11 +102,11 @@ namespace BatchCapture
             // 
             // wheelTorque_btn
             // 
-            this.wheelTorque_btn.Enabled = false;
             this.wheelTorque_btn.Name = "wheelTorque_btn";
             this.wheelTorque_btn.Size = new System.Drawing.Size(200, 120);
             this.wheelTorque_btn.TabIndex = 1;
             this.wheelTorque_btn.Text = "Wheel torque";
+            this.wheelTorque_btn.Click += new System.EventHandler(this.wheelTorque_btn_Click);
             // 
             // hoverButton8
             // 

@@ -259,6 +259,12 @@ namespace BatchCapture
             results_ui.ResumeLayout();
         }
 
+        private void wheelTorque_btn_Click(object sender, EventArgs e)
+        {
+            wheelTorque wheelView = new wheelTorque();
+            wheelView.FormClosed += (s, args) => Activate();
+            wheelView.Show();
+        }
         private void hoverButton8_Click(object sender, EventArgs e)
         {
             if (SelectedConnection > 1)

@@ -6,6 +6,24 @@ namespace BatchCapture
 {
     public partial class wheelTorque
     {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         private void InitializeComponent()
         {
             components = new Container();
@@ -2955,5 +2973,177 @@ namespace BatchCapture
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        private Panel homeScreen_pan;
+        private CheckBox checkBox2;
+        private Panel panel11;
+        private HoverButton reportingBtn;
+        private CueComboBox mileageBox;
+        private HoverButton delVehicle;
+        private HoverButton loadVehicleBtn;
+        private CueComboBox vehicleIdDrop;
+        private Label label28;
+        private Panel addVehiclePan;
+        private CheckBox breakingHandle;
+        private HoverButton addVehicleBTN;
+        private Label addVehicleLbl;
+        private Panel reportListPanel;
+        private HoverButton fleetPolicy_btn;
+        private Label reportLbl;
+        private HoverButton hideReporting;
+        private FlowLayoutPanel SessionListFlow;
+        private Panel addVehicle_pan;
+        private HoverButton deleteModel_btn;
+        private HoverButton saveVehicleBtn;
+        private HoverButton importModels_btn;
+        private HoverButton saveModel_btn;
+        private CueComboBox model_drop;
+        private CueComboBox vinCreation_drop;
+        private CueTextbox regNum;
+        private PictureBox param_ImageTick;
+        private PictureBox indicatorStudTick;
+        private PictureBox wheelLayoutTick;
+        private HoverButton paramIcon;
+        private HoverButton selectStudsIcon;
+        private HoverButton wheelLayoutIcon;
+        private Label label1;
+        private Label layoutText;
+        private Label Wheel_text;
+        private Label label31;
+        private Panel selectWheelPan;
+        private Panel legendPanel;
+        private Panel panel12;
+        private Label label2;
+        private Panel panel16;
+        private Label label56;
+        private Panel panel15;
+        private Panel panel14;
+        private Panel panel13;
+        private Label label54;
+        private Label label50;
+        private Label label46;
+        private HoverButton testWheel;
+        private DataGridView selectWheelDGV;
+        private Label label40;
+        private Label lblCurrDevice;
+        private Panel parameters_pan;
+        private NumericUpDown saveAngMin;
+        private Label label59;
+        private NumericUpDown saveAngMax;
+        private Label label37;
+        private NumericUpDown saveMax_num;
+        private NumericUpDown saveNom_num;
+        private NumericUpDown saveMin_num;
+        private Label label12;
+        private Label label9;
+        private CueComboBox saveUnits;
+        private Label label11;
+        private Label label10;
+        private HoverButton saveParamsBtn;
+        private Label label27;
+        private Panel wheelSize;
+        private HoverButton saveStuds;
+        private Label label5;
+        private CueComboBox defaultStudscombo;
+        private Label label29;
+        private Label label7;
+        private Panel showResults;
+        private Label unitsLbl;
+        private Label operLbl;
+        private Label label4;
+        private Panel installPanel;
+        private HoverButton printRetorqueBtn;
+        private HoverButton installReport;
+        private Label minimumAngleLbl;
+        private Label maximumAngleLbl;
+        private Label maximumLbl;
+        private Label nominalLbl;
+        private Label minimumLbl;
+        private Label transIDlbl;
+        private Label registrationLbl;
+        private Label datelbl;
+        private Label mileageLbl;
+        private Label vinLbl;
+        private Label label63;
+        private HoverButton exportResults;
+        private Label label61;
+        private DataGridView wheelResTitle;
+        private HoverButton button1;
+        private HoverButton printRes;
+        private Label label38;
+        private Label label47;
+        private Label label48;
+        private Label label39;
+        private Label label36;
+        private DataGridView wheelResults;
+        private Label label65;
+        private Label label66;
+        private Label label52;
+        private Label label51;
+        private Label label16;
+        private Timer btTimer;
+        private Label label45;
+        private Label vin_lbl;
+        private Label label49;
+        private Label label53;
+        private Label label55;
+        private Label reg_lbl;
+        private Label label43;
+        private Label label13;
+        private Label label15;
+        private PictureBox image_strobe;
+        private Label label14;
+        private Panel results_pan;
+        private Label transmit_text;
+        private Label units_lbl;
+        private PictureBox valve_image;
+        private Label curWheellbl;
+        private Label curTitle;
+        private Panel measurement_pan;
+        private Panel wheellocationpan;
+        private PictureBox wheelLoc_image;
+        private Label wheelTimeOut_lbl;
+        private Label label3;
+        private CueComboBox studLayout_drop;
+        private HoverButton simulateMessage;
+        private Label lblDevice3;
+        private Label lblDevice2;
+        private Label lblDevice;
+        private CueTextbox vin_tb_res;
+        private CueTextbox reg_tb_res;
+        private HoverButton reTransTest;
+        private HoverButton viewResultsBtn;
+        private HoverButton wheelSelBTN;
+        private HoverButton retryBtn;
+        private CheckBox checkBox1;
+        private Panel panel18;
+        private Label label58;
+        private Label label57;
+        private Label nom_lbl;
+        private Label high_lbl;
+        private Label low_ang_lbl;
+        private Label high_ang_lbl;
+        private Label low_lbl;
+        private Label label30;
+        private DataGridView layoutDGV;
+        private PictureBox subtractSingle;
+        private PictureBox addSingle;
+        private PictureBox subtractDouble;
+        private PictureBox addDouble;
+        private PictureBox doubleSample;
+        private PictureBox singleSample;
+        private PictureBox subtractSteer;
+        private PictureBox addSteer;
+        private PictureBox steerSample;
+        private Panel axleCount;
+        private HoverButton vehicleLayoutBtn;
+        private Panel addAxles_Pan;
+        private CheckBox enableInnerCheck;
+        private Label label34;
+        private Label label33;
+        private Label label32;
+        private PictureBox resendTest;
+        private Timer WheelTimeOutTimer;
+        private HoverButton homeBtn;
     }
 }

@@ -364,7 +364,7 @@ namespace BatchCapture
 			// Collects each mileage at which retorque readings exist against the reference mileage
 			// curMileage for this VIN.
 			String selectQuery = "SELECT DISTINCT WheelTorque.[Mileage] FROM wheelTorque INNER JOIN ReTorque ON ReTorque.[ResultID] = WheelTorque.[ResultID] Where ReTorque.RefMilleage = @refMileage AND Vin = @Vin;";
-			using (SQLiteConnection con = new SQLiteConnection())
+			using (SQLiteConnection con = new SQLiteConnection(BatchCapture.DAL.Database.ConnectionString))
 			{
 				con.Open();
 
@@ -397,7 +397,7 @@ namespace BatchCapture
 				Mileages.Clear();
 				Mileages.Add(Convert.ToInt32(curMileage, CultureInfo.InvariantCulture));
 			}
-			using (SQLiteConnection con = new SQLiteConnection())
+			using (SQLiteConnection con = new SQLiteConnection(BatchCapture.DAL.Database.ConnectionString))
 			{
 				con.Open();
 
