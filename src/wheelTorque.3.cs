@@ -6,6 +6,11 @@ namespace BatchCapture
     {
         #region Wheel run
 
+        /// <summary>Fills the wheel selection grid for currentVehicle at curMileage.</summary>
+        private void ShowWheelSelection()
+        {
+        }
+
         private void ResultsDGV_SelectionChanged(object sender, System.EventArgs e)
         {
         }

@@ -20,7 +20,11 @@ namespace BatchCapture.DAL
             "CREATE TABLE IF NOT EXISTS Models(Model TEXT PRIMARY KEY, Layout TEXT, InnerWheels INT, Studs TEXT, TorqueLow REAL, TorqueNom REAL, TorqueHigh REAL, Units TEXT, AngleMin REAL, AngleMax REAL);" +
             "CREATE TABLE IF NOT EXISTS Settings(Name TEXT PRIMARY KEY, Value TEXT);";
 
-        private static bool _created;
+        /// <summary>The connection string whose schema is created.</summary>
+        private static string _created;
+
+        /// <summary>Set by tests to a file of their own; null uses the setting.</summary>
+        internal static string TestPath;
 
         /// <summary>The folder that holds the program's files.</summary>
         public static string DataFolder
@@ -44,9 +48,9 @@ namespace BatchCapture.DAL
         {
             get
             {
-                string path = Setting("Database", "BatchCapture.sqlite");
+                string path = TestPath ?? Setting("Database", "BatchCapture.sqlite");
                 string cs = new SQLiteConnectionStringBuilder { DataSource = path }.ConnectionString;
-                if (!_created)
+                if (_created != cs)
                 {
                     using (SQLiteConnection con = new SQLiteConnection(cs))
                     using (SQLiteCommand command = new SQLiteCommand(Schema, con))
@@ -54,7 +58,7 @@ namespace BatchCapture.DAL
                         con.Open();
                         command.ExecuteNonQuery();
                     }
-                    _created = true;
+                    _created = cs;
                 }
                 return cs;
             }
