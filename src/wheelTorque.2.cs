@@ -171,6 +171,8 @@ namespace BatchCapture
             vehicleIdDrop.Items.AddRange(vins);
             vinCreation_drop.Items.Clear();
             vinCreation_drop.Items.AddRange(vins);
+            vehicleIdDrop.Text = string.Empty;
+            VehicleID_SelectedIndexChanged(this, EventArgs.Empty);
         }
 
         private void RefreshModels()
@@ -214,7 +216,7 @@ namespace BatchCapture
                 {
                     combo.SelectedItem = studs[axle];
                 }
-                studsTable.Controls.Add(new Label { Text = "Axle " + (axle + 1) + " (" + AxleNames[layoutAxles[axle]] + "):", AutoSize = true, Anchor = AnchorStyles.Left }, 0, axle);
+                studsTable.Controls.Add(new Label { Text = "Axle " + (axle + 1) + " (" + AxleNames[layoutAxles[axle]] + "):", AutoSize = true, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleLeft }, 0, axle);
                 studsTable.Controls.Add(combo, 1, axle);
                 studCombos.Add(combo);
             }
@@ -339,6 +341,7 @@ namespace BatchCapture
             }
             Execute("DELETE FROM Models WHERE Model = @Model", new SQLiteParameter("@Model", model));
             RefreshModels();
+            model_drop.Text = string.Empty;
             ClearModel();
             return true;
         }
@@ -416,6 +419,7 @@ namespace BatchCapture
             {
                 studLayout_drop.Items.Add(pattern);
             }
+            studsTable.Font = label5.Font;
             wheelSize.Controls.Add(studsTable);
             addVehiclePan.Visible = true;
             RefreshVehicles();
@@ -729,7 +733,7 @@ namespace BatchCapture
         /// <summary>A session button fills the list's width and shows that session's results.</summary>
         private void SessionListFlow_ControlAdded(object sender, ControlEventArgs e)
         {
-            e.Control.Width = reportListPanel.ClientSize.Width - 2 * SessionListFlow.Left - e.Control.Margin.Horizontal;
+            e.Control.Width = hideReporting.Right - SessionListFlow.Left - e.Control.Margin.Horizontal;
             e.Control.Click += (s, args) =>
             {
                 LoadVehicle((string)vehicleIdDrop.SelectedItem, Convert.ToString(e.Control.Tag, CultureInfo.InvariantCulture));
