@@ -40,6 +40,8 @@ namespace BatchCapture
         public MainForm()
         {
             InitializeComponent();
+            usbDevice.NewCableResultEvent += UsbDevice_NewCableResultEvent;
+            usbDevice.ConnectWrench();
         }
 
         #region Batch capture
@@ -129,11 +131,49 @@ namespace BatchCapture
 
         private void ConnectionComport_btn_Click(object sender, EventArgs e)
         {
+            // usbDevice is null once the wrench has gone; a new one connects if a wrench is there.
+            if (usbDevice == null)
+            {
+                usbDevice = new WiredCommunication();
+                usbDevice.NewCableResultEvent += UsbDevice_NewCableResultEvent;
+                usbDevice.ConnectWrench();
+            }
             // The dialog starts from the current value, and it is written back only on OK. Cancel
             // leaves ConfigValue unchanged.
             ModeSelect ms = new ModeSelect(usbDevice.ConfigValue);
             if (ms.ShowDialog() == DialogResult.OK)
+            {
                 usbDevice.ConfigValue = ms.ConfigurationInt;
+                // Sends the modes to a connected wrench; without one it returns false.
+                usbDevice.StoreToWrench();
+            }
+        }
+
+        /// <summary>
+        /// Adds a row for each reading of the USB wrench. Successful is set only when the reading
+        /// carries limits.
+        /// </summary>
+        private void UsbDevice_NewCableResultEvent(object sender, NewBluetoothResultEventArgs e)
+        {
+            HidResult res = ((WiredCommunication)sender).HidResults[e.ResNo];
+            var values = new System.Collections.Generic.Dictionary<ResultsColumns, object>
+            {
+                { ResultsColumns.Torque, res.Torque },
+                { ResultsColumns.Angle, res.Angle },
+                { ResultsColumns.Date, res.WrenchTime },
+                { ResultsColumns.Units, TorqueUnitHelper.GetString(res.Units) },
+                { ResultsColumns.WrenchId, res.WrenchID },
+                { ResultsColumns.Mode, res.Mode },
+                { ResultsColumns.TestNumber, res.TestId },
+                { ResultsColumns.TransudcerID, res.TransducerID },
+                { ResultsColumns.TorqueMin, res.TorqueMin },
+                { ResultsColumns.TorqueNom, res.TorqueNom },
+                { ResultsColumns.TorqueMax, res.TorqueMax },
+                { ResultsColumns.Preset, res.PresetIndex }
+            };
+            if (res.TorqueMax > 0)
+                values.Add(ResultsColumns.Successful, res.TorqueMin <= res.Torque && res.Torque <= res.TorqueMax);
+            AddResultRow(values);
         }
 
         #endregion Comport Buttons

@@ -1481,7 +1481,7 @@ namespace BatchCapture
                 if (messageStart)
                 {
                     receivedResults.Add(b);
-                    if (b == ASCII_STOPSEND)
+                    if (b == ASCII_STOPSEND && !awaitingCRC)
                     {
                         awaitingCRC = true;
                     }
@@ -1609,7 +1609,7 @@ namespace BatchCapture
                             ConvertToSetting(MAXPRST_OFFSET, temp2[ind]);
                     }
                     else
-                        StorePreset(new UsbPreset(0, 0, 0, TorqueUnits.LBFT, i + 1, 0));
+                        StorePreset(new UsbPreset(0, 0, 0, TorqueUnits.LBFT, i, 0));
                     TaskProgress += 1;
                 }
                 // Only flagged settings go out, each as value high byte, value low byte, index.
@@ -2133,7 +2133,10 @@ namespace BatchCapture
                     else
                         hidRes = ProcessTorqueResult(ref message, VersPCB, SerialNumber);
                     if (!hidRes.Equals(null))
+                    {
                         HidResults.Add(hidRes);
+                        NewCableResultEvent.Raise(this, new NewBluetoothResultEventArgs(-1, HidResults.Count - 1, BTControlMessage.Unknown));
+                    }
                     TaskProgress++;
                     break;
                 case 122:
