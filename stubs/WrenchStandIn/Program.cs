@@ -1,0 +1,67 @@
+// Stand-in for the wrench device, not part of BatchCapture: it takes the place of a wrench on
+// pseudo-terminals made with socat, so the program can be tried without one. This file parses
+// the arguments and runs the console commands; each wrench half lives in its own file.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Threading;
+
+namespace WrenchStandIn
+{
+    internal static class Program
+    {
+        /// <summary>
+        /// What each running wrench half does on "pull" (torque, angle).
+        /// </summary>
+        private static readonly List<Action<double, double>> Pulls = new List<Action<double, double>>();
+
+        private static int Main(string[] args)
+        {
+            if (args.Length % 2 != 0)
+                return Usage();
+            for (int i = 0; i < args.Length; i += 2)
+            {
+                switch (args[i])
+                {
+                    case "--hid":
+                        HidWrench hid = new HidWrench(args[i + 1]);
+                        hid.Start();
+                        Pulls.Add((torque, angle) => hid.Pull(torque));
+                        break;
+                    default:
+                        return Usage();
+                }
+            }
+            if (Pulls.Count == 0)
+                return Usage();
+
+            Console.WriteLine("commands: pull <torque> [angle]");
+            string line;
+            while ((line = Console.ReadLine()) != null)
+            {
+                string[] words = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                double torque, angle = 0;
+                if (words.Length >= 2 && words.Length <= 3 && words[0] == "pull"
+                    && double.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out torque)
+                    && (words.Length == 2 || double.TryParse(words[2], NumberStyles.Float, CultureInfo.InvariantCulture, out angle)))
+                {
+                    foreach (Action<double, double> pull in Pulls)
+                        pull(torque, angle);
+                }
+                else if (words.Length > 0)
+                {
+                    Console.WriteLine("commands: pull <torque> [angle]");
+                }
+            }
+            // No console (input closed): keep answering until stopped.
+            Thread.Sleep(Timeout.Infinite);
+            return 0;
+        }
+
+        private static int Usage()
+        {
+            Console.Error.WriteLine("usage: WrenchStandIn.exe --hid <pty path>");
+            return 2;
+        }
+    }
+}
