@@ -145,7 +145,7 @@ namespace WrenchStandIn
                     lastEnq = now;
                     WriteControl(Enq);
                 }
-                else if (_connected && now - _lastReceived > TimeSpan.FromSeconds(5))
+                else if (_connected && now - _lastReceived > TimeSpan.FromSeconds(3))
                 {
                     _connected = _initiated = false;
                     Console.WriteLine("hid: no answer from the program; sending ENQ again");
