@@ -41,6 +41,8 @@ namespace BatchCapture
         {
             InitializeComponent();
             BtConnections.ListChanged += BtConnections_ListChanged;
+            usbDevice.NewCableResultEvent += UsbDevice_NewCableResultEvent;
+            usbDevice.ConnectWrench();
         }
 
         #region Batch capture
@@ -71,6 +73,15 @@ namespace BatchCapture
             foreach (var value in values)
                 cells[(int)value.Key] = value.Value;
             Results_DGV.Rows.Add(cells);
+            // The first untested queue entry takes this result: G when successful, else B.
+            int next = resSatus.IndexOf('N');
+            if (next >= 0)
+            {
+                object ok;
+                values.TryGetValue(ResultsColumns.Successful, out ok);
+                resSatus = resSatus.Remove(next, 1).Insert(next, true.Equals(ok) ? "G" : "B");
+                ColorWheelQueue(presetQue.Text);
+            }
         }
 
         private void Clear()
@@ -121,11 +132,49 @@ namespace BatchCapture
 
         private void ConnectionComport_btn_Click(object sender, EventArgs e)
         {
+            // usbDevice is null once the wrench has gone; a new one connects if a wrench is there.
+            if (usbDevice == null)
+            {
+                usbDevice = new WiredCommunication();
+                usbDevice.NewCableResultEvent += UsbDevice_NewCableResultEvent;
+                usbDevice.ConnectWrench();
+            }
             // The dialog starts from the current value, and it is written back only on OK. Cancel
             // leaves ConfigValue unchanged.
             ModeSelect ms = new ModeSelect(usbDevice.ConfigValue);
             if (ms.ShowDialog() == DialogResult.OK)
+            {
                 usbDevice.ConfigValue = ms.ConfigurationInt;
+                // Sends the modes to a connected wrench; without one it returns false.
+                usbDevice.StoreToWrench();
+            }
+        }
+
+        /// <summary>
+        /// Adds a row for each reading of the USB wrench. Successful is set only when the reading
+        /// carries limits.
+        /// </summary>
+        private void UsbDevice_NewCableResultEvent(object sender, NewBluetoothResultEventArgs e)
+        {
+            HidResult res = ((WiredCommunication)sender).HidResults[e.ResNo];
+            var values = new System.Collections.Generic.Dictionary<ResultsColumns, object>
+            {
+                { ResultsColumns.Torque, res.Torque },
+                { ResultsColumns.Angle, res.Angle },
+                { ResultsColumns.Date, res.WrenchTime },
+                { ResultsColumns.Units, TorqueUnitHelper.GetString(res.Units) },
+                { ResultsColumns.WrenchId, res.WrenchID },
+                { ResultsColumns.Mode, res.Mode },
+                { ResultsColumns.TestNumber, res.TestId },
+                { ResultsColumns.TransudcerID, res.TransducerID },
+                { ResultsColumns.TorqueMin, res.TorqueMin },
+                { ResultsColumns.TorqueNom, res.TorqueNom },
+                { ResultsColumns.TorqueMax, res.TorqueMax },
+                { ResultsColumns.Preset, res.PresetIndex }
+            };
+            if (res.TorqueMax > 0)
+                values.Add(ResultsColumns.Successful, res.TorqueMin <= res.Torque && res.Torque <= res.TorqueMax);
+            AddResultRow(values);
         }
 
         #endregion Comport Buttons
@@ -260,6 +309,12 @@ namespace BatchCapture
             results_ui.ResumeLayout();
         }
 
+        private void wheelTorque_btn_Click(object sender, EventArgs e)
+        {
+            wheelTorque wheelView = new wheelTorque();
+            wheelView.FormClosed += (s, args) => Activate();
+            wheelView.Show();
+        }
         private void hoverButton8_Click(object sender, EventArgs e)
         {
             if (SelectedConnection < 0)
@@ -284,7 +339,22 @@ namespace BatchCapture
             if (presetform.DialogResult == DialogResult.OK)
             {
                 DataTable handles = presetform.HandlesCollection;
+                LoadQueue(handles);
             }
+        }
+
+        /// <summary>
+        /// Shows one "breakpoint units" entry per handle, '_'-separated, each starting untested (N).
+        /// </summary>
+        private void LoadQueue(DataTable handles)
+        {
+            string[] entries = new string[handles.Rows.Count];
+            for (int i = 0; i < entries.Length; i++)
+                entries[i] = handles.Rows[i]["BreakPoint"] + " " + TorqueUnitHelper.GetString((TorqueUnits)handles.Rows[i]["Units"]);
+            presetQue.Text = string.Join("_", entries);
+            resSatus = new string('N', entries.Length);
+            if (entries.Length > 0)
+                ColorWheelQueue(presetQue.Text);
         }
 
         #endregion Cue Changer
