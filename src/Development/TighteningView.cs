@@ -11,7 +11,6 @@ using BatchCapture.DAL;
 using BatchCapture.ObjectsandStructures.BluetoothMessages.MTorque;
 using BatchCapture.ObjectsandStructures.ProcessTorque;
 using BatchCapture.ObjectsandStructures.ProcessTorque.Reporting;
-using BatchCapture.User;
 
 namespace BatchCapture.Development
 {
