@@ -218,6 +218,14 @@ namespace BatchCapture
             return param;
         }
 
+        /// <summary>
+        /// A tag scanned by the wrench: when TagCheck accepts it the wait ends and the green tick shows.
+        /// </summary>
+        internal bool HandleTagScanned(string tag)
+        {
+            return TagCheck(tag) != null && tcs.TrySetResult(true);
+        }
+
         private void MessageUser_FormClosing(object sender, FormClosingEventArgs e)
         {
         }

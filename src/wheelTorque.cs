@@ -403,11 +403,13 @@ namespace BatchCapture
 
 				//Pre-set a pettern of how the output table is going to be laid out.
 				double[,] results;
-				results = new double[zeroCounter + oneCounter + twoCounter, currentVehicle.StudsCnt.Max() + 1];
 				// Starts at currentMileageCnt so a later page resumes at the mileage not yet
 				// finished.
-				for (int indx = currentMileageCnt; indx < Mileages.Count(); indx++)
+				for (int mileageIndx = currentMileageCnt; mileageIndx < Mileages.Count(); mileageIndx++)
 				{
+					// Each mileage gets a table of its own: its readings, dates, wrenches and operators.
+					results = new double[zeroCounter + oneCounter + twoCounter, currentVehicle.StudsCnt.Max() + 1];
+					timedate = wrenchID = operatorID = string.Empty;
 					// Only readings taken after the reference mileage are selected, grouped to one
 					// row per fastener and location.
 					selectQuery = " Select WheelTorque.Torque, WheelTorque.Fastener, WheelTorque.Location, Result.TimeDate, Result.[WrenchID], WheelTorque.Mileage, Result.Operator From Result INNER JOIN WheelTorque ON Result.[ResultID] = WheelTorque.[ResultID] INNER JOIN ReTorque ON ReTorque.[ResultID] = WheelTorque.[ResultID] Where ReTorque.RefMilleage = @refMileage AND Vin = @Vin AND WheelTorque.[Mileage]=@tempMileage " + " and ReTorque.RefMilleage< WheelTorque.[Mileage] " + " group by WheelTorque.[fastener], WheelTorque.[location] ORDER BY Result.[ResultID] ASC";
@@ -418,7 +420,7 @@ namespace BatchCapture
 						com.CommandText = selectQuery;
 						com.Parameters.Add(new SQLiteParameter("@refMileage", curMileage));
 						com.Parameters.Add(new SQLiteParameter("@Vin", currentVehicle.Vin));
-						com.Parameters.Add(new SQLiteParameter("@tempMileage", Mileages[indx]));
+						com.Parameters.Add(new SQLiteParameter("@tempMileage", Mileages[mileageIndx]));
 						using (SQLiteDataReader read = com.ExecuteReader())
 						{
 							while (read.Read())
@@ -480,9 +482,8 @@ namespace BatchCapture
 					}
 					//print table\
 					string[] sessionDetials;
-					sessionDetials = new string[] { "Mileage: " + Convert.ToString(Mileages[indx], CultureInfo.InvariantCulture), "Date Range: " + timedate, "Transducer ID: " + wrenchID, "Operator: " + operatorID };
+					sessionDetials = new string[] { "Mileage: " + Convert.ToString(Mileages[mileageIndx], CultureInfo.InvariantCulture), "Date Range: " + timedate, "Transducer ID: " + wrenchID, "Operator: " + operatorID };
 					PrintTableheadings(ev, "Retorque results", sessionDetials);
-				}
 				//move down so we dont overLAP
 				int height = tableRowHeight * 6 + yPos;
 				if (height > ev.PageSettings.Bounds.Height - 80)
@@ -637,13 +638,16 @@ namespace BatchCapture
 							}
 						}
 						yPos += tableRowHeight;
-						// currentRow counts rows drawn so a later page resumes after them.
-						currentRow++;
+						// currentRow is the next wheel index, so a later page resumes after the rows drawn
+						// and the rows skipped.
+						currentRow = indx + 1;
 					}
 				}
 				yPos += tableRowHeight;
 				// Advanced only when the whole table for this call has printed.
 				currentMileageCnt++;
+				currentRow = 0;
+				}
 			}
 
 			return true;
