@@ -472,8 +472,7 @@ namespace BatchCapture
         /// <summary>Takes the readings of the launcher's selected Bluetooth wrench and of the USB wrench.</summary>
         private void ListenToWrench()
         {
-            MainForm launcher = Launcher;
-            BlueToothConnection selected = launcher != null && launcher.SelectedConnection >= 0 ? MainForm.BtConnections[launcher.SelectedConnection] : null;
+            BlueToothConnection selected = MainForm.SelectedConnection >= 0 && MainForm.SelectedConnection < MainForm.BtConnections.Count ? MainForm.BtConnections[MainForm.SelectedConnection] : null;
             if (selected != wrench)
             {
                 if (wrench != null)
@@ -625,8 +624,7 @@ namespace BatchCapture
         /// <summary>Shows the launcher's selected device, or blinks the prompt to select one.</summary>
         private void Timer1_Tick(object sender, EventArgs e)
         {
-            MainForm launcher = Launcher;
-            string device = launcher != null && launcher.SelectedConnection >= 0 ? MainForm.BtConnections[launcher.SelectedConnection].Name
+            string device = MainForm.SelectedConnection >= 0 && MainForm.SelectedConnection < MainForm.BtConnections.Count ? MainForm.BtConnections[MainForm.SelectedConnection].Name
                 : MainForm.usbDevice != null && MainForm.usbDevice.IsFullyConnected ? "USB wrench" : string.Empty;
             lblDevice3.Text = device;
             lblDevice.Visible = lblDevice2.Visible = device.Length == 0;
