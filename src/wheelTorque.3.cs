@@ -174,13 +174,16 @@ namespace BatchCapture
             }
         }
 
-        /// <summary>The colour of a wheel's status, incomplete before failed before passed, as the reports rank them.</summary>
+        /// <summary>
+        /// The colour of a wheel's status, incomplete before failed before passed, as the reports rank
+        /// them; an untested wheel is grey, or violet when it requires retorque.
+        /// </summary>
         private Color WheelStatus(int wheel)
         {
             List<string> tags = wheelResults.Rows[wheel].Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Tag, CultureInfo.InvariantCulture)).ToList();
             if (Convert.ToString(wheelResults.Rows[wheel].Cells[0].Value, CultureInfo.InvariantCulture) == string.Empty)
             {
-                return ReferenceMileage(WheelLocation(wheel)) != null ? Color.Violet : Color.White;
+                return ReferenceMileage(WheelLocation(wheel)) != null ? Color.Violet : Color.Gainsboro;
             }
             return tags.Contains("I") ? Color.Orange : tags.Contains("B") ? Color.Red : Color.Chartreuse;
         }
@@ -197,6 +200,7 @@ namespace BatchCapture
             }
             selectWheelDGV.DefaultCellStyle.SelectionBackColor = Color.Blue;
             selectWheelDGV.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            selectWheelDGV.DefaultCellStyle.Font = legendPanel.Font;
             for (int axle = 0; axle < currentVehicle.Axles.Count; axle++)
             {
                 selectWheelDGV.Rows.Add();
@@ -204,6 +208,7 @@ namespace BatchCapture
                 {
                     int wheel = currentVehicle.ConvertToWheelRes(axle, position);
                     selectWheelDGV.Rows[axle].Cells[position].Value = WheelLabel(wheel);
+                    selectWheelDGV.Rows[axle].Cells[position].Tag = WheelStatus(wheel);
                     selectWheelDGV.Rows[axle].Cells[position].Style.BackColor = WheelStatus(wheel);
                 }
             }
@@ -214,6 +219,10 @@ namespace BatchCapture
 
         private void ResultsDGV_SelectionChanged(object sender, EventArgs e)
         {
+            foreach (DataGridViewCell wheelCell in selectWheelDGV.Rows.Cast<DataGridViewRow>().SelectMany(row => row.Cells.Cast<DataGridViewCell>()).Where(c => c.Tag is Color))
+            {
+                wheelCell.Style.BackColor = wheelCell.Style.SelectionBackColor = wheelCell.Selected ? Color.Blue : (Color)wheelCell.Tag;
+            }
             DataGridViewCell cell = selectWheelDGV.CurrentCell;
             testWheel.Enabled = cell != null && cell.Selected && currentVehicle.ConvertToWheelRes(cell.RowIndex, cell.ColumnIndex) >= 0;
         }
@@ -294,6 +303,10 @@ namespace BatchCapture
             image_strobe.Image = image_strobe.Image ?? Properties.Resources.wrench;
             image_strobe.SizeMode = PictureBoxSizeMode.Zoom;
             ShowPanel(measurement_pan);
+            // The drawing fits the screen (it is made taller than the screen), which keeps the
+            // buttons anchored below it in view.
+            results_pan.Anchor = AnchorStyles.Top;
+            results_pan.Height = measurement_pan.ClientSize.Height;
             CheckBox1_CheckedChanged(this, EventArgs.Empty);
             btTimer.Interval = 500;
             btTimer.Start();
@@ -381,15 +394,21 @@ namespace BatchCapture
 
         private void SetValve(Point drop)
         {
-            valveAngle = Math.Atan2(drop.Y - results_pan.ClientSize.Height / 2.0, drop.X - results_pan.ClientSize.Width / 2.0);
+            valveAngle = Math.Atan2(drop.Y - WheelArea.Height / 2.0, drop.X - WheelArea.Width / 2.0);
             results_pan.Invalidate();
+        }
+
+        /// <summary>The part of the drawing inside the screen (the panel reaches below it).</summary>
+        private Size WheelArea
+        {
+            get { return new Size(results_pan.ClientSize.Width, Math.Max(1, Math.Min(results_pan.ClientSize.Height, measurement_pan.ClientSize.Height))); }
         }
 
         /// <summary>The centre of stud i on the drawing: stud 0 half a pitch clockwise from the valve.</summary>
         private PointF StudCentre(int stud, int studs, float radius)
         {
             double angle = valveAngle + Math.PI * (2 * stud + 1) / studs;
-            return new PointF(results_pan.ClientSize.Width / 2f + radius * (float)Math.Cos(angle), results_pan.ClientSize.Height / 2f + radius * (float)Math.Sin(angle));
+            return new PointF(WheelArea.Width / 2f + radius * (float)Math.Cos(angle), WheelArea.Height / 2f + radius * (float)Math.Sin(angle));
         }
 
         /// <summary>The rim, the valve and the numbered studs: grey, blue for the next, chartreuse passed, red failed.</summary>
@@ -400,8 +419,8 @@ namespace BatchCapture
                 return;
             }
             e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-            float rim = Math.Min(results_pan.ClientSize.Width, results_pan.ClientSize.Height) / 2f - 20;
-            PointF centre = new PointF(results_pan.ClientSize.Width / 2f, results_pan.ClientSize.Height / 2f);
+            float rim = Math.Min(WheelArea.Width, WheelArea.Height) / 2f - 40;
+            PointF centre = new PointF(WheelArea.Width / 2f, WheelArea.Height / 2f);
             using (Pen pen = new Pen(Color.DimGray, 8))
             {
                 e.Graphics.DrawEllipse(pen, centre.X - rim, centre.Y - rim, 2 * rim, 2 * rim);
@@ -429,8 +448,8 @@ namespace BatchCapture
 
         private void Results_pan_SizeChanged(object sender, EventArgs e)
         {
-            int middle = results_pan.ClientSize.Width / 2;
-            int top = (results_pan.ClientSize.Height - transmit_text.Height - units_lbl.Height) / 2;
+            int middle = WheelArea.Width / 2;
+            int top = (WheelArea.Height - transmit_text.Height - units_lbl.Height) / 2;
             transmit_text.Location = new Point(middle - transmit_text.Width / 2, top);
             units_lbl.Location = new Point(middle - units_lbl.Width / 2, top + transmit_text.Height);
             results_pan.Invalidate();

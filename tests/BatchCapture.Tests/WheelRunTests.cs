@@ -92,7 +92,7 @@ namespace BatchCapture.Tests
         {
             LoadAt("10000");
             Assert.True(form.Field<Panel>("selectWheelPan").Visible);
-            Assert.Equal(Color.White, Status(0, 0));
+            Assert.Equal(Color.Gainsboro, Status(0, 0));
             Grid("selectWheelDGV").CurrentCell = Grid("selectWheelDGV")[1, 0];
             Assert.False(form.Field<Button>("testWheel").Enabled);
             RunTest(0, 0);
@@ -107,7 +107,7 @@ namespace BatchCapture.Tests
             Assert.Equal(Color.Chartreuse, Status(0, 0));
             Assert.Equal(Color.Orange, Status(0, 3));
             Assert.Equal(Color.Red, Status(1, 0));
-            Assert.Equal(Color.White, Status(1, 3));
+            Assert.Equal(Color.Gainsboro, Status(1, 3));
             Assert.Equal(Color.Blue, Grid("selectWheelDGV").DefaultCellStyle.SelectionBackColor);
         }
 
