@@ -127,7 +127,9 @@ namespace BatchCapture
             {
                 wheelResults.Columns.Add("stud" + i, ((i % studs) + 1).ToString(CultureInfo.InvariantCulture));
                 wheelResults.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
+                wheelResults.Columns[i].MinimumWidth = 80;
             }
+            wheelResults.ColumnHeadersHeight = 40;
             for (int wheel = 0; wheel < currentVehicle.StudsCnt.Count; wheel++)
             {
                 wheelResults.Rows.Add();
@@ -139,6 +141,7 @@ namespace BatchCapture
                 int[] cell = Array.ConvertAll(((string)row[2]).Substring(1).Split('P'), int.Parse);
                 SetReading(currentVehicle.ConvertToWheelRes(cell[0], cell[1]), (int)row[1], (double)row[0], row[3] is DBNull ? 0 : (double)row[3]);
             }
+            wheelResults.ClearSelection();
             wheelResTitle.Visible = angle_Enabled;
             if (angle_Enabled && wheelResTitle.ColumnCount == 0)
             {

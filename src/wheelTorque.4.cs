@@ -3,6 +3,7 @@ using System.Data.SQLite;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace BatchCapture
@@ -49,6 +50,19 @@ namespace BatchCapture
                 using (PrintDocument pd = WheelReport())
                 using (PrintPreviewDialog dlg = new PrintPreviewDialog { Document = pd, Width = 900, Height = 700 })
                 {
+                    // Mono's preview gives its Print button (Tag 0) no action and leaves the
+                    // document on its preview controller; it prints here, to the printer.
+                    foreach (ToolBar bar in dlg.Controls.OfType<ToolBar>())
+                    {
+                        bar.ButtonClick += (s, e) =>
+                        {
+                            if (Equals(e.Button.Tag, 0))
+                            {
+                                pd.PrintController = new StandardPrintController();
+                                pd.Print();
+                            }
+                        };
+                    }
                     dlg.ShowDialog(this);
                 }
             }
