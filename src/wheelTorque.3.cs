@@ -295,14 +295,11 @@ namespace BatchCapture
             ShowMiddle(currentVehicle.TNom[wheel].ToString(CultureInfo.CurrentCulture), currentVehicle.Units.GetString(), Color.Chartreuse);
             timeLeft = 0;
             wheelTimeOut_lbl.Text = "00";
-            if (valve_image.Image == null || valve_image.Image.Width < 10)
+            valve_image.Image = DrawPicture(32, 94, g =>
             {
-                valve_image.Image = DrawPicture(32, 94, g =>
-                {
-                    g.FillRectangle(Brushes.DimGray, 11, 20, 10, 74);
-                    g.FillRectangle(Brushes.Black, 8, 4, 16, 18);
-                });
-            }
+                g.FillRectangle(Brushes.DimGray, 11, 20, 10, 74);
+                g.FillRectangle(Brushes.Black, 8, 4, 16, 18);
+            });
             image_strobe.Image = image_strobe.Image ?? Properties.Resources.wrench;
             image_strobe.SizeMode = PictureBoxSizeMode.Zoom;
             ShowPanel(measurement_pan);
