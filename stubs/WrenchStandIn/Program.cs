@@ -28,6 +28,11 @@ namespace WrenchStandIn
                         bt = new TextWrench(args[i + 1]);
                         Pulls.Add(bt.Pull);
                         break;
+                    case "--hid":
+                        HidWrench hid = new HidWrench(args[i + 1]);
+                        hid.Start();
+                        Pulls.Add((torque, angle) => hid.Pull(torque));
+                        break;
                     default:
                         return Usage();
                 }
@@ -64,7 +69,7 @@ namespace WrenchStandIn
 
         private static int Usage()
         {
-            Console.Error.WriteLine("usage: WrenchStandIn.exe --bt <pty path>");
+            Console.Error.WriteLine("usage: WrenchStandIn.exe [--bt <pty path>] [--hid <pty path>]");
             return 2;
         }
     }
