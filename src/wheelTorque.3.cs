@@ -40,12 +40,6 @@ namespace BatchCapture
         /// <summary>The Bluetooth connection whose results are taken.</summary>
         private BlueToothConnection wrench;
 
-        /// <summary>The launcher, where the wrench is selected.</summary>
-        private static MainForm Launcher
-        {
-            get { return Application.OpenForms.OfType<MainForm>().FirstOrDefault(); }
-        }
-
         /// <summary>The grid cell of a wheel: "W{row}P{position}".</summary>
         private string WheelLocation(int wheel)
         {
@@ -302,6 +296,7 @@ namespace BatchCapture
             });
             image_strobe.Image = image_strobe.Image ?? Properties.Resources.wrench;
             image_strobe.SizeMode = PictureBoxSizeMode.Zoom;
+            ListenToWrench();
             ShowPanel(measurement_pan);
             // The drawing fits the screen (it is made taller than the screen), which keeps the
             // buttons anchored below it in view.
@@ -389,26 +384,15 @@ namespace BatchCapture
         private void Results_pan_DragDrop(object sender, DragEventArgs e)
         {
             Point drop = results_pan.PointToClient(new Point(e.X, e.Y));
-            SetValve(drop);
-        }
-
-        private void SetValve(Point drop)
-        {
-            valveAngle = Math.Atan2(drop.Y - WheelArea.Height / 2.0, drop.X - WheelArea.Width / 2.0);
+            valveAngle = Math.Atan2(drop.Y - results_pan.ClientSize.Height / 2.0, drop.X - results_pan.ClientSize.Width / 2.0);
             results_pan.Invalidate();
-        }
-
-        /// <summary>The part of the drawing inside the screen (the panel reaches below it).</summary>
-        private Size WheelArea
-        {
-            get { return new Size(results_pan.ClientSize.Width, Math.Max(1, Math.Min(results_pan.ClientSize.Height, measurement_pan.ClientSize.Height))); }
         }
 
         /// <summary>The centre of stud i on the drawing: stud 0 half a pitch clockwise from the valve.</summary>
         private PointF StudCentre(int stud, int studs, float radius)
         {
             double angle = valveAngle + Math.PI * (2 * stud + 1) / studs;
-            return new PointF(WheelArea.Width / 2f + radius * (float)Math.Cos(angle), WheelArea.Height / 2f + radius * (float)Math.Sin(angle));
+            return new PointF(results_pan.ClientSize.Width / 2f + radius * (float)Math.Cos(angle), results_pan.ClientSize.Height / 2f + radius * (float)Math.Sin(angle));
         }
 
         /// <summary>The rim, the valve and the numbered studs: grey, blue for the next, chartreuse passed, red failed.</summary>
@@ -419,8 +403,8 @@ namespace BatchCapture
                 return;
             }
             e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-            float rim = Math.Min(WheelArea.Width, WheelArea.Height) / 2f - 40;
-            PointF centre = new PointF(WheelArea.Width / 2f, WheelArea.Height / 2f);
+            float rim = Math.Min(results_pan.ClientSize.Width, results_pan.ClientSize.Height) / 2f - 40;
+            PointF centre = new PointF(results_pan.ClientSize.Width / 2f, results_pan.ClientSize.Height / 2f);
             using (Pen pen = new Pen(Color.DimGray, 8))
             {
                 e.Graphics.DrawEllipse(pen, centre.X - rim, centre.Y - rim, 2 * rim, 2 * rim);
@@ -448,8 +432,8 @@ namespace BatchCapture
 
         private void Results_pan_SizeChanged(object sender, EventArgs e)
         {
-            int middle = WheelArea.Width / 2;
-            int top = (WheelArea.Height - transmit_text.Height - units_lbl.Height) / 2;
+            int middle = results_pan.ClientSize.Width / 2;
+            int top = (results_pan.ClientSize.Height - transmit_text.Height - units_lbl.Height) / 2;
             transmit_text.Location = new Point(middle - transmit_text.Width / 2, top);
             units_lbl.Location = new Point(middle - units_lbl.Width / 2, top + transmit_text.Height);
             results_pan.Invalidate();
@@ -652,9 +636,9 @@ namespace BatchCapture
 
         private void Image_strobe_Click(object sender, EventArgs e)
         {
-            if (Launcher != null)
+            foreach (MainForm launcher in Application.OpenForms.OfType<MainForm>())
             {
-                Launcher.Activate();
+                launcher.Activate();
             }
         }
 
@@ -780,10 +764,6 @@ namespace BatchCapture
             if (MainForm.usbDevice != null)
             {
                 MainForm.usbDevice.HidResults.ListChanged -= HidResults_ListChanged;
-            }
-            if (Launcher != null)
-            {
-                Launcher.BringToFront();
             }
         }
 
