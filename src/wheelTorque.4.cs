@@ -48,23 +48,7 @@ namespace BatchCapture
             try
             {
                 using (PrintDocument pd = WheelReport())
-                using (PrintPreviewDialog dlg = new PrintPreviewDialog { Document = pd, Width = 900, Height = 700 })
-                {
-                    // Mono's preview gives its Print button (Tag 0) no action and leaves the
-                    // document on its preview controller; it prints here, to the printer.
-                    foreach (ToolBar bar in dlg.Controls.OfType<ToolBar>())
-                    {
-                        bar.ButtonClick += (s, e) =>
-                        {
-                            if (Equals(e.Button.Tag, 0))
-                            {
-                                pd.PrintController = new StandardPrintController();
-                                pd.Print();
-                            }
-                        };
-                    }
-                    dlg.ShowDialog(this);
-                }
+                    PrintPreview.Show(this, pd);
             }
             finally
             {

@@ -233,23 +233,8 @@ namespace BatchCapture.Development
 
         private void Print(List<IPrintingSection> sections)
         {
-            using (var dialog = new PrintPreviewDialog { Document = CreateDocument(sections), Width = 900, Height = 700 })
-            {
-                // Mono's preview has a ToolBar whose Print button prints nothing; Windows' has a ToolStrip.
-                foreach (var toolBar in dialog.Controls.OfType<ToolBar>())
-                {
-                    toolBar.ButtonClick += (s, e) =>
-                    {
-                        if (e.Button == toolBar.Buttons[0])
-                        {
-                            // The preview left its own controller on the document.
-                            dialog.Document.PrintController = new StandardPrintController();
-                            dialog.Document.Print();
-                        }
-                    };
-                }
-                dialog.ShowDialog(this);
-            }
+            using (PrintDocument document = CreateDocument(sections))
+                PrintPreview.Show(this, document);
             // Printing whitens the studs and scales them to the printed picture.
             PlaceStuds();
             ShowStatus(Status_lbl.Text);
