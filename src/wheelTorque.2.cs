@@ -392,19 +392,7 @@ namespace BatchCapture
 
         private void WheelTorque_Load(object sender, EventArgs e)
         {
-            Bitmap tick = DrawPicture(75, 75, g => g.DrawLines(new Pen(Color.LimeGreen, 10), new[] { new Point(10, 38), new Point(30, 60), new Point(66, 14) }));
-            wheelLayoutTick.Image = indicatorStudTick.Image = param_ImageTick.Image = tick;
-            Control[] steps = { wheelLayoutIcon, selectStudsIcon, paramIcon };
-            for (int i = 0; i < steps.Length; i++)
-            {
-                string step = (i + 1).ToString(CultureInfo.InvariantCulture);
-                steps[i].BackgroundImage = DrawPicture(160, 160, g =>
-                {
-                    g.DrawEllipse(new Pen(Color.RoyalBlue, 8), 10, 10, 140, 140);
-                    g.DrawString(step, new Font("Arial", 60), Brushes.RoyalBlue, 50, 30);
-                });
-            }
-            addVehicleBTN.BackgroundImage = addSteer.Image = addSingle.Image = addDouble.Image = SignImage(true);
+            addSteer.Image = addSingle.Image = addDouble.Image = SignImage(true);
             subtractSteer.Image = subtractSingle.Image = subtractDouble.Image = SignImage(false);
             steerSample.Image = AxleImage(3, false);
             singleSample.Image = AxleImage(1, false);
