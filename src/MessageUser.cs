@@ -44,7 +44,8 @@ namespace BatchCapture
             p.Image=picture;
             p.Visible=true;
             targetTorque=handleNo;
-            this.Yes_btn.Enabled=true;
+            // Proceed waits for the handle check; CheckWrench enables it.
+            this.Yes_btn.Enabled=false;
             this.Yes_btn.Text="Proceed to wheel";
 
             // Runs on a pool thread. CheckWrench waits on tcs and sends its UI changes back

@@ -277,6 +277,7 @@ namespace BatchCapture.Tests
             using (MessageUser check = new MessageUser(MessageBoxButtons.OKCancel, "Handle check", "Fit the handle", "Scan it.", Color.RoyalBlue, ref picture, 475))
             {
                 check.Show();
+                Assert.False(check.Field<Button>("Yes_btn").Enabled);
                 typeof(wheelTorque).GetField("handleCheck", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, check);
                 form.Call("Wrench_NewResult", form, new NewBluetoothResultEventArgs(0, 0, BTControlMessage.ScanTag) { Text = "\"H475\"" });
                 Label heading = check.Field<Label>("Heading_lbl");
