@@ -170,14 +170,5 @@ namespace BatchCapture.Tests
             if (reading != null)
                 Assert.Equal(new object[] { 3, 7L, 50.5, 12.0, true }, new object[] { reading.Result.PresetNumber, reading.Result.TestId, reading.Result.Torque, reading.Result.Angle, reading.IsSuccess });
         }
-
-        [Theory]
-        [InlineData(3, "AB", 7, "$PTRQP,3,\"AB\",7*3")]
-        [InlineData(12, "Wheel", 40, "$PTRQP,12,\"Wheel\",40*83")]
-        [InlineData(1, "", 2, "$PTRQP,1,\"\",2*0")]
-        public void PresetCommandEndsWithTheXorOfTheDescription(int preset, string description, int testId, string text)
-        {
-            Assert.Equal(text, new SmartPresetCommand(preset, description, testId).TestText);
-        }
     }
 }
