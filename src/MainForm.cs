@@ -173,7 +173,7 @@ namespace BatchCapture
                 { ResultsColumns.Preset, res.PresetIndex }
             };
             if (res.TorqueMax > 0)
-                values.Add(ResultsColumns.Successful, res.TorqueMin <= res.Torque && res.Torque <= res.TorqueMax);
+                values.Add(ResultsColumns.Successful, new TorqueInfo(new[] { res.Torque }, res.TorqueMax, res.TorqueMin, res.TorqueNom).IsSuccess);
             AddResultRow(values);
         }
 

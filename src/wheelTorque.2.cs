@@ -44,7 +44,7 @@ namespace BatchCapture
         /// <summary>True when value lies within low and high, both included.</summary>
         private bool T_check(double low, double high, double value)
         {
-            return value >= low && value <= high;
+            return new TorqueInfo(new[] { value }, high, low, 0).IsSuccess;
         }
 
         #endregion API methods 

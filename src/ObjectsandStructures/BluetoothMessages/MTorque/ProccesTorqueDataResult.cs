@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 
 namespace BatchCapture.ObjectsandStructures.BluetoothMessages.MTorque
 {
@@ -81,7 +80,7 @@ namespace BatchCapture.ObjectsandStructures.BluetoothMessages.MTorque
 
         public bool IsSuccess()
         {
-            return Preset != null && TorqueRes.All(t => t >= Preset.TorqueMin && t <= Preset.TorqueMax);
+            return Preset != null && new TorqueInfo(TorqueRes, Preset.TorqueMax, Preset.TorqueMin, Preset.TorqueNominal).IsSuccess;
         }
     }
 }
