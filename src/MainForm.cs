@@ -315,6 +315,7 @@ namespace BatchCapture
             wheelView.FormClosed += (s, args) => Activate();
             wheelView.Show();
         }
+
         private void hoverButton8_Click(object sender, EventArgs e)
         {
             if (SelectedConnection < 0)

@@ -24,14 +24,16 @@ namespace BatchCapture{
             } catch (IOException e) { throw e; }
         }
 
-        public static List<TorqueHandle> ReadHandlesFile(string fileName) {
-            List<TorqueHandle> lst = new List<TorqueHandle>();
-            int errorCount = 0;
-            using (var fileReader = new StreamReader(new FileStream(fileName, FileMode.Open, FileAccess.ReadWrite), System.Text.Encoding.ASCII)) {
+        /// <summary>
+        /// The fields of each line of a file written like the handles file, quotes removed. The
+        /// separator is MainForm.listSperator, or the one a .csv file names in its "sep=" line.
+        /// </summary>
+        internal static IEnumerable<string[]> ReadFields(string fileName) {
+            using (var fileReader = new StreamReader(new FileStream(fileName, FileMode.Open, FileAccess.Read), System.Text.Encoding.ASCII)) {
                 string[] testSepArray = new string[] { MainForm.listSperator };
                 while (!fileReader.EndOfStream) {
                     string line = fileReader.ReadLine();
-                    // An invalid handle was written as an empty line.
+                    // An invalid handle is written as an empty line.
                     if (line.Length == 0)
                         continue;
                     // A "sep=" line is skipped in any file, but only a .csv takes its last
@@ -43,26 +45,33 @@ namespace BatchCapture{
                         continue;
                     }
                     // Quotes are removed before splitting, so no field can keep a quote character.
-                    string[] fields = line.Replace("\"", "").Split(testSepArray, StringSplitOptions.None);
-                    int ciD; double breakpoint; TorqueUnits units;
-                    // A failed parse leaves 0. ARGB 0 is refused by the int constructor, so the
-                    // colour-name form is tried next.
-                    int.TryParse(fields[0], out ciD);
-                    // Parsed with the current culture, which ToString also uses when writing. A
-                    // failed parse leaves 0, which is inside the allowed range.
-                    double.TryParse(fields[1], out breakpoint);
-                    units = TorqueUnitHelper.GetTorqueUnits(fields[2], false);
+                    yield return line.Replace("\"", "").Split(testSepArray, StringSplitOptions.None);
+                }
+            }
+        }
+
+        public static List<TorqueHandle> ReadHandlesFile(string fileName) {
+            List<TorqueHandle> lst = new List<TorqueHandle>();
+            int errorCount = 0;
+            foreach (string[] fields in ReadFields(fileName)) {
+                int ciD; double breakpoint; TorqueUnits units;
+                // A failed parse leaves 0. ARGB 0 is refused by the int constructor, so the
+                // colour-name form is tried next.
+                int.TryParse(fields[0], out ciD);
+                // Parsed with the current culture, which ToString also uses when writing. A
+                // failed parse leaves 0, which is inside the allowed range.
+                double.TryParse(fields[1], out breakpoint);
+                units = TorqueUnitHelper.GetTorqueUnits(fields[2], false);
+                try {
+                    lst.Add(new TorqueHandle(ciD, breakpoint, units));
+                } catch (ArgumentException) {
                     try {
-                        lst.Add(new TorqueHandle(ciD, breakpoint, units));
+                        // This covers a colour written by name, such as "Red". A line that
+                        // fits neither form is dropped.
+                        lst.Add(new TorqueHandle(fields[0], breakpoint, units));
                     } catch (ArgumentException) {
-                        try {
-                            // This covers a colour written by name, such as "Red". A line that
-                            // fits neither form is dropped.
-                            lst.Add(new TorqueHandle(fields[0], breakpoint, units));
-                        } catch (ArgumentException) {
-                            errorCount++;
-                            continue;
-                        }
+                        errorCount++;
+                        continue;
                     }
                 }
             }

@@ -355,35 +355,21 @@ namespace BatchCapture
         private int ImportModels(string fileName)
         {
             int count = 0;
-            using (var fileReader = new StreamReader(new FileStream(fileName, FileMode.Open, FileAccess.Read), System.Text.Encoding.ASCII))
+            foreach (string[] fields in WrenchHandleIO.ReadFields(fileName))
             {
-                string[] testSepArray = new string[] { MainForm.listSperator };
-                while (!fileReader.EndOfStream)
+                try
                 {
-                    string line = fileReader.ReadLine();
-                    if (line.ToLower().StartsWith("sep="))
-                    {
-                        if (fileName.ToLower().EndsWith("csv"))
-                        {
-                            testSepArray = new string[] { line.Substring(line.Length - 1, 1) };
-                        }
-                        continue;
-                    }
-                    string[] fields = line.Replace("\"", "").Split(testSepArray, StringSplitOptions.None);
-                    try
-                    {
-                        if (fields[0].Trim().Length == 0 || Numbers(fields[1]).Count != Numbers(fields[3]).Count)
-                        {
-                            continue;
-                        }
-                        SaveModel(fields[0].Trim(), fields[1], fields[2].Trim() == "1", fields[3], double.Parse(fields[4]), double.Parse(fields[5]),
-                            double.Parse(fields[6]), fields[7].GetTorqueUnits().GetString(), double.Parse(fields[8]), double.Parse(fields[9]));
-                        count++;
-                    }
-                    catch (Exception ex) when (ex is FormatException || ex is IndexOutOfRangeException)
+                    if (fields[0].Trim().Length == 0 || Numbers(fields[1]).Count != Numbers(fields[3]).Count)
                     {
                         continue;
                     }
+                    SaveModel(fields[0].Trim(), fields[1], fields[2].Trim() == "1", fields[3], double.Parse(fields[4]), double.Parse(fields[5]),
+                        double.Parse(fields[6]), fields[7].GetTorqueUnits().GetString(), double.Parse(fields[8]), double.Parse(fields[9]));
+                    count++;
+                }
+                catch (Exception ex) when (ex is FormatException || ex is IndexOutOfRangeException)
+                {
+                    continue;
                 }
             }
             RefreshModels();
