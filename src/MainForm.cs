@@ -132,12 +132,19 @@ namespace BatchCapture
 
         private void ConnectionComport_btn_Click(object sender, EventArgs e)
         {
-            // usbDevice is null once the wrench has gone; a new one connects if a wrench is there.
+            // usbDevice is null once the wrench has gone. A wrench that was not found before is
+            // looked for again, so one plugged back is reached.
             if (usbDevice == null)
             {
                 usbDevice = new WiredCommunication();
                 usbDevice.NewCableResultEvent += UsbDevice_NewCableResultEvent;
-                usbDevice.ConnectWrench();
+            }
+            // Until the handshake has brought the wrench's modes, the dialog would show the defaults
+            // and OK would store them over the wrench's own.
+            if ((usbDevice.HasDevice || usbDevice.ConnectWrench()) && !usbDevice.IsFullyConnected)
+            {
+                MessageBox.Show("The USB wrench is still connecting. Try again in a moment.", "USB wrench modes");
+                return;
             }
             // The dialog starts from the current value, and it is written back only on OK. Cancel
             // leaves ConfigValue unchanged.

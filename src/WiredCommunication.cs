@@ -856,6 +856,11 @@ namespace BatchCapture
             }
         }
 
+        /// <summary>
+        /// True once ConnectWrench has found a wrench to open.
+        /// </summary>
+        internal bool HasDevice => _device != null;
+
         public event EventHandler TaskProgressUpdate;
         /// <summary>
         /// Progress of communications; write or read

@@ -40,12 +40,13 @@ namespace WrenchStandIn
             if (Pulls.Count == 0)
                 return Usage();
 
-            Console.WriteLine("commands: pull <torque> [angle], tag <id>");
+            Console.WriteLine("commands: pull <torque> [angle], tag <id>, preset <n> <low> <high>");
             string line;
             while ((line = Console.ReadLine()) != null)
             {
                 string[] words = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-                double torque, angle = 0;
+                double torque, angle = 0, low, high;
+                int preset;
                 if (words.Length >= 2 && words.Length <= 3 && words[0] == "pull"
                     && double.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out torque)
                     && (words.Length == 2 || double.TryParse(words[2], NumberStyles.Float, CultureInfo.InvariantCulture, out angle)))
@@ -57,9 +58,16 @@ namespace WrenchStandIn
                 {
                     bt.Tag(words[1]);
                 }
+                else if (words.Length == 4 && words[0] == "preset" && bt != null
+                    && int.TryParse(words[1], NumberStyles.Integer, CultureInfo.InvariantCulture, out preset)
+                    && double.TryParse(words[2], NumberStyles.Float, CultureInfo.InvariantCulture, out low)
+                    && double.TryParse(words[3], NumberStyles.Float, CultureInfo.InvariantCulture, out high))
+                {
+                    bt.SetLimits(preset, low, high);
+                }
                 else if (words.Length > 0)
                 {
-                    Console.WriteLine("commands: pull <torque> [angle], tag <id>");
+                    Console.WriteLine("commands: pull <torque> [angle], tag <id>, preset <n> <low> <high>");
                 }
             }
             // No console (input closed): keep answering until stopped.

@@ -1,6 +1,7 @@
 // Stand-in for the wrench device, not part of BatchCapture: the Bluetooth half. It speaks the
 // text protocol (lines ending CR LF) on a pseudo-terminal and answers from what it has received.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Text;
@@ -24,6 +25,7 @@ namespace WrenchStandIn
         private int _preset;
         private int _testId;
         private int _counter;
+        private readonly Dictionary<int, double[]> _limits = new Dictionary<int, double[]>();
 
         internal TextWrench(string path)
         {
@@ -32,8 +34,8 @@ namespace WrenchStandIn
         }
 
         /// <summary>
-        /// Sends a reading for the pending preset, or for preset 0 and the next test number. It
-        /// holds no preset limits (the text protocol carries none), so every reading passes.
+        /// Sends a reading for the pending preset, or for preset 0 and the next test number, judged
+        /// against that preset's limits (inclusive); a preset without limits passes.
         /// </summary>
         internal void Pull(double torque, double angle)
         {
@@ -48,8 +50,19 @@ namespace WrenchStandIn
                 int testId = _pending ? _testId : ++_counter;
                 _pending = false;
                 _stored++;
-                Send(string.Format(CultureInfo.InvariantCulture, "$PTRQT,{0},{1},{2},{3},0,{4},1", preset, testId, torque, angle, Units));
+                double[] limits;
+                bool pass = !_limits.TryGetValue(preset, out limits) || (torque >= limits[0] && torque <= limits[1]);
+                Send(string.Format(CultureInfo.InvariantCulture, "$PTRQT,{0},{1},{2},{3},0,{4},{5}", preset, testId, torque, angle, Units, pass ? 1 : 0));
             }
+        }
+
+        /// <summary>
+        /// Stores a preset's limits, as a real wrench holds them; the text protocol does not carry them.
+        /// </summary>
+        internal void SetLimits(int preset, double low, double high)
+        {
+            lock (_sync)
+                _limits[preset] = new[] { low, high };
         }
 
         internal void Tag(string id)
