@@ -414,6 +414,7 @@ namespace BatchCapture
         {
             bool chosen = vehicleIdDrop.SelectedIndex >= 0;
             mileageBox.Items.Clear();
+            mileageBox.Text = string.Empty;
             if (chosen)
             {
                 mileageBox.Items.AddRange(Query("SELECT DISTINCT Mileage FROM WheelTorque WHERE Vin = @Vin ORDER BY Mileage", new SQLiteParameter("@Vin", vehicleIdDrop.SelectedItem)).Select(row => row[0]).ToArray());

@@ -521,7 +521,7 @@ namespace BatchCapture
         /// <summary>
         /// Takes a reading for the next stud of the running wheel: stores its Result and WheelTorque
         /// rows (and a ReTorque row when the wheel was read at an earlier installation mileage),
-        /// marks the stud pass or fail, restarts the countdown and ends the wheel after its last stud.
+        /// marks the stud pass or fail, restarts the countdown while studs remain and ends the wheel after its last stud.
         /// </summary>
         internal void AddWheelReading(double torque, double angle, string wrenchId)
         {
@@ -559,14 +559,17 @@ namespace BatchCapture
             bool good = T_check(currentVehicle.TLow[currentWheel], currentVehicle.THigh[currentWheel], torque);
             ShowMiddle(torque.ToString(CultureInfo.CurrentCulture), currentVehicle.Units.GetString(), good ? Color.Chartreuse : Color.Red);
             nextStud++;
-            timeLeft = WheelTimeOut;
-            wheelTimeOut_lbl.Text = timeLeft.ToString("00", CultureInfo.InvariantCulture);
             if (nextStud >= studOrder.Length)
             {
                 WheelTimeOutTimer.Stop();
                 wheelStarted = false;
                 Color status = WheelStatus(currentWheel);
                 ShowMiddle(status == Color.Red ? "FAILED" : "PASSED", "Wheel " + WheelLabel(currentWheel), status == Color.Red ? Color.Red : Color.Chartreuse);
+            }
+            else
+            {
+                timeLeft = WheelTimeOut;
+                wheelTimeOut_lbl.Text = timeLeft.ToString("00", CultureInfo.InvariantCulture);
             }
             results_pan.Invalidate();
         }

@@ -136,6 +136,11 @@ namespace BatchCapture.Tests
             Assert.Equal(0L, Execute("SELECT COUNT(*) FROM Result"));
             Assert.Equal(0, form.Field<int>("nextStud"));
             Assert.Null(Grid("wheelResults")[0, 0].Value);
+            Readings(Enumerable.Repeat(475.0, 9).ToArray());
+            form.Call("WheelTimeOutTimer_Tick", form, EventArgs.Empty);
+            Readings(475);
+            // The last stud ends the wheel; its countdown is not restarted.
+            Assert.Equal("59", form.Field<Label>("wheelTimeOut_lbl").Text);
         }
 
         [Fact]

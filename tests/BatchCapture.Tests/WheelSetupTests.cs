@@ -157,6 +157,18 @@ namespace BatchCapture.Tests
         }
 
         [Fact]
+        public void AnotherVehicleStartsWithAnEmptyMileage()
+        {
+            AddTruck();
+            form.Field<ComboBox>("vinCreation_drop").Text = "VIN456";
+            Assert.Null(form.Call("SaveVehicle"));
+            form.Field<ComboBox>("vehicleIdDrop").SelectedItem = "VIN123";
+            form.Field<ComboBox>("mileageBox").Text = "500";
+            form.Field<ComboBox>("vehicleIdDrop").SelectedItem = "VIN456";
+            Assert.Equal(string.Empty, form.Field<ComboBox>("mileageBox").Text);
+        }
+
+        [Fact]
         public void DeletedVehicleLeavesTheListAndKeepsItsResults()
         {
             AddTruck();
