@@ -243,6 +243,29 @@ namespace BatchCapture.Tests
             Assert.Equal(1, Render(sequence));
         }
 
+        [Fact]
+        public void AReportEndingOnASquarePictureStillPrintsItsLastResults()
+        {
+            var process = FlangeA();
+            string picture = Path.Combine(Path.GetTempPath(), "procrun-" + Guid.NewGuid() + ".png");
+            using (var bitmap = new Bitmap(500, 500))
+                bitmap.Save(picture);
+            var square = new TorqueSequenceParameter(1) { Name = "Cover", FileLocation = picture, DisplayImage = Image.FromFile(picture) };
+            square.Presets.Add(process.Sequences[0].Presets[0]);
+            for (int i = 0; i < 3; i++)
+                square.DataPoints.Add(new TorqueDataPoint { Index = i, Preset = square.Presets[0], UnscaledPoint = new Point(100 + 100 * i, 250), OrginalImageSize = new Size(500, 500), UnscaledIconSize = new Size(20, 20) });
+            process.Sequences.Add(square);
+            var view = Tightening(process, out var job);
+            view.ShowSequence(1);
+            for (int stud = 1; stud <= 3; stud++)
+                Tighten(view, stud, 50);
+
+            var report = job.PrintProcess();
+            Render(report);
+            Assert.Equal(3, ((IReportingSectionList)report.Last()).RowsPrinted);
+            Assert.All(report, section => Assert.True(section.IsComplete));
+        }
+
         private static int Render(List<IPrintingSection> sections)
         {
             var document = TighteningView.CreateDocument(sections);

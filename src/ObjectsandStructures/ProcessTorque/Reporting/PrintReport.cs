@@ -119,9 +119,8 @@ namespace BatchCapture.ObjectsandStructures.ProcessTorque.Reporting {
                 }
             }
 
-            // More pages are requested whenever a section after index i exists. An unfinished last
-            // section relies on PrintSection having set HasMorePages.
-            if (i + 1 < this.PrintingSections.Count) {
+            // More pages are requested while any section is unfinished, the last one included.
+            if (this.PrintingSections.Exists(section => !section.IsComplete)) {
                 e.HasMorePages = true;
             }
         }
