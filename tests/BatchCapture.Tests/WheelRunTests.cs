@@ -16,33 +16,11 @@ namespace BatchCapture.Tests
     /// The wheel-torque screen's run jobs on VIN123 (steer + 2 double axles, 6 wheels of 10 studs,
     /// 450/475/500 lbf.ft), each test on a database of its own.
     /// </summary>
-    public class WheelRunTests : IDisposable
+    public class WheelRunTests : WheelFormTests
     {
-        private readonly string path = Path.Combine(Path.GetTempPath(), "wheelrun-" + Guid.NewGuid() + ".sqlite");
-        private readonly wheelTorque form;
-
-        public WheelRunTests()
+        public WheelRunTests() : base("INSERT INTO Models VALUES('TRUCK-A', '3 2 2', 0, '10 10 10', 450, 475, 500, 'lbf.ft', 0, 0);" +
+            "INSERT INTO Vehicles VALUES('VIN123', 'ABC1', 'TRUCK-A');")
         {
-            Database.TestPath = path;
-            Execute("INSERT INTO Models VALUES('TRUCK-A', '3 2 2', 0, '10 10 10', 450, 475, 500, 'lbf.ft', 0, 0);" +
-                "INSERT INTO Vehicles VALUES('VIN123', 'ABC1', 'TRUCK-A');");
-            form = new wheelTorque();
-            form.Show();
-        }
-
-        public void Dispose()
-        {
-            form.Dispose();
-            Database.TestPath = null;
-            SQLiteConnection.ClearAllPools();
-            File.Delete(path);
-        }
-
-        private static object Execute(string sql)
-        {
-            using (SQLiteConnection con = Database.Open())
-            using (SQLiteCommand com = new SQLiteCommand(sql, con))
-                return com.ExecuteScalar();
         }
 
         private DataGridView Grid(string name) => form.Field<DataGridView>(name);

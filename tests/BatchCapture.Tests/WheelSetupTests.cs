@@ -12,31 +12,10 @@ namespace BatchCapture.Tests
     /// <summary>
     /// The wheel-torque screen's setup jobs, each test on an empty database of its own.
     /// </summary>
-    public class WheelSetupTests : IDisposable
+    public class WheelSetupTests : WheelFormTests
     {
-        private readonly string path = Path.Combine(Path.GetTempPath(), "wheel-" + Guid.NewGuid() + ".sqlite");
-        private readonly wheelTorque form;
-
-        public WheelSetupTests()
+        public WheelSetupTests() : base(null)
         {
-            Database.TestPath = path;
-            form = new wheelTorque();
-            form.Show();
-        }
-
-        public void Dispose()
-        {
-            form.Dispose();
-            Database.TestPath = null;
-            SQLiteConnection.ClearAllPools();
-            File.Delete(path);
-        }
-
-        private static void Execute(string sql)
-        {
-            using (SQLiteConnection con = Database.Open())
-            using (SQLiteCommand com = new SQLiteCommand(sql, con))
-                com.ExecuteNonQuery();
         }
 
         /// <summary>Adds TRUCK-A (steer + 2 double, 10 studs, 450/475/500 lbf.ft) and VIN123 as a user does.</summary>
@@ -176,8 +155,7 @@ namespace BatchCapture.Tests
             form.Call("DeleteVehicle", "VIN123");
             Assert.Empty(form.Field<ComboBox>("vehicleIdDrop").Items);
             Assert.False(form.Field<Button>("loadVehicleBtn").Enabled);
-            using (SQLiteConnection con = Database.Open())
-                Assert.Equal(1L, new SQLiteCommand("SELECT COUNT(*) FROM WheelTorque", con).ExecuteScalar());
+            Assert.Equal(1L, Execute("SELECT COUNT(*) FROM WheelTorque"));
         }
 
         [Fact]
