@@ -352,6 +352,7 @@ namespace BatchCapture
                 else name = MyDialog.Color.ToKnownColor().ToString();
                 ((Button)sender).Text = name;
             }
+            MyDialog.Dispose();
         }
 
         private void TorqueDetails_FormClosing(object sender, FormClosingEventArgs e)

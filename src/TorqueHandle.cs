@@ -90,7 +90,7 @@ namespace BatchCapture{
         private TorqueUnits _units;
 
         [Browsable(false)] public string Name { get { return _name; } set { _name = value; } }
-        public Color Colour { get { return _colour; } set { _colour = value; } }
+        public Color Colour { get { return _colour; } set { _colour = value; _colourID = value.ToArgb(); } }
         public double BreakPoint { get { return _breakPoint; } set { _breakPoint = value; } }
         public TorqueUnits Units { get { return _units; } set { _units = value; } }
         [Browsable(false)] public bool IsValid { get { return _isValid; } set { _isValid = value; } }

@@ -112,15 +112,17 @@ namespace BatchCapture.Tests
             WrenchHandleIO.WriteToHandlesFile(new List<TorqueHandle>
             {
                 new TorqueHandle(Color.Red, 50, TorqueUnits.LBFT),
-                new TorqueHandle(Color.FromArgb(10, 20, 30), 10000, TorqueUnits.NM)
+                new TorqueHandle(Color.FromArgb(10, 20, 30), 10000, TorqueUnits.NM),
+                // A colour edited after construction is the one written.
+                new TorqueHandle(Color.Red, 20, TorqueUnits.NM) { Colour = Color.Green }
             }, file);
             string first = File.ReadLines(file).First();
             List<TorqueHandle> read = WrenchHandleIO.ReadHandlesFile(file);
             File.Delete(file);
             Assert.Equal(sepLine, first.StartsWith("sep="));
-            Assert.Equal(new[] { Color.Red.ToArgb(), Color.FromArgb(10, 20, 30).ToArgb() }, read.Select(h => h.ColourID));
-            Assert.Equal(new[] { 50.0, 10000.0 }, read.Select(h => h.BreakPoint));
-            Assert.Equal(new[] { "LBFT", "NM" }, read.Select(h => h.Units.ToString()));
+            Assert.Equal(new[] { Color.Red.ToArgb(), Color.FromArgb(10, 20, 30).ToArgb(), Color.Green.ToArgb() }, read.Select(h => h.ColourID));
+            Assert.Equal(new[] { 50.0, 10000.0, 20.0 }, read.Select(h => h.BreakPoint));
+            Assert.Equal(new[] { "LBFT", "NM", "NM" }, read.Select(h => h.Units.ToString()));
         }
 
         [Fact]
