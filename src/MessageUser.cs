@@ -208,8 +208,10 @@ namespace BatchCapture
                             double TargetTorque = (double)reader[2];
                             double AngleMin = (double)reader[3];
                             int AngleMax = (int)reader[4];
-                            TorqueUnits tu = (TorqueUnits)Convert.ToInt32(reader[5]);
-                            MeasurementMode mm = MeasurementModeExtensions.GetMesurementMode(reader[6].ToString());
+                            // The Units column holds the unit's text, such as "lbf.ft"; the handle
+                            // check belongs to the wheel test.
+                            TorqueUnits tu = reader[6].ToString().GetTorqueUnits();
+                            MeasurementMode mm = MeasurementMode.WheelTorque;
                             string name = reader[7].ToString();
                             param = new MtorquePreset(new Preset(TorqueLow, targetTorque, TorqueHigh, 0, 0, tu,0,name), mm, 1);
                         }

@@ -254,13 +254,15 @@ namespace BatchCapture.Tests
         [Fact]
         public void ScannedHandleTagShowsTheTick()
         {
-            Execute("INSERT INTO SavedParameters VALUES(500, 450, 475, 0, 0, 0, 'lbf.ft', 'WHEEL', 'H475')");
+            Execute("INSERT INTO SavedParameters VALUES(500, 450, 475, 0, 0, 0, 'Nm', 'WHEEL', 'H475')");
             LoadAt("10000");
             Image picture = Properties.Resources.wrench;
             using (MessageUser check = new MessageUser(MessageBoxButtons.OKCancel, "Handle check", "Fit the handle", "Scan it.", Color.RoyalBlue, ref picture, 475))
             {
                 check.Show();
                 Assert.False(check.Field<Button>("Yes_btn").Enabled);
+                // The preset takes its units from the Units column.
+                Assert.Equal(TorqueUnits.NM, ((Preset)check.Call("TagCheck", "H475")).Units);
                 typeof(wheelTorque).GetField("handleCheck", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, check);
                 form.Call("Wrench_NewResult", form, new NewBluetoothResultEventArgs(0, 0, BTControlMessage.ScanTag) { Text = "\"H475\"" });
                 Label heading = check.Field<Label>("Heading_lbl");
