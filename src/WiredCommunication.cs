@@ -799,7 +799,9 @@ namespace BatchCapture
                 else
                     Pk1 = false;
 
-                _configValue = value;
+                // Only the bit that no flag holds is kept; the getter adds the bits of the flags
+                // above, so 0x0104 reads back as 0x0100 and 0x4100 as 0x4104.
+                _configValue = value & 0x8000;
             }
         }
         /// <summary>
@@ -1258,7 +1260,7 @@ namespace BatchCapture
 
 
             // write in calbration info
-            JustMoveAngle = settings[SND_OFFSET] / 10;
+            JustMoveAngle = settings[SND_OFFSET] / 10d;
             Span = ChangeUnits(settings[CAP_OFFSET + settings[CAPUNITS_OFFSET]], settings[CAPUNITS_OFFSET]);
             CalibrationPeriod = settings[CALPERIOD_OFFSET];
             CalibrationUnits = (TorqueUnits)(settings[CAPUNITS_OFFSET] % 255);
@@ -1430,14 +1432,14 @@ namespace BatchCapture
                     case ASCII_CANCEL_COMS:
                         WrenchStatus = WrenchConnectionStatus.ReceivingMessages;
                         break;
-                    // Other reports are parsed on a worker task. That path and the synchronous one
-                    // above share receivedResults, messageStart and awaitingCRC.
+                    // Other reports are parsed here too, on the reading thread, so each report is
+                    // parsed before the next one is read.
                     default:
                         WrenchStatus = WrenchConnectionStatus.ReceivingMessages;
                         List<byte> temp = new List<byte>();
                         for (int i = 1; i <= message[0]; i++)
                             temp.Add(message[i]);
-                        ParseMessage(temp.ToArray(), true);
+                        ParseMessage(temp.ToArray());
                         break;
                 }
                 return true;
@@ -1675,7 +1677,7 @@ namespace BatchCapture
                 int minTrq = (int)(pre.TorqueMin * 10);
                 int displayTrq = 0;
                 int units = (int)pre.Units;
-                int convMax = ConvToADC(minTrq, units);
+                int convMax = ConvToADC(maxTrq, units);
                 int angMin = (int)(pre.AngleMin * 10);
                 int angMax = (int)(pre.AngleMax * 10);
                 double span = (int)pre.Span;
@@ -2067,7 +2069,7 @@ namespace BatchCapture
                     WrenchStatus = WrenchConnectionStatus.ConnectionEstablished;
                     break;
                 case LanguageIn:
-                    switch (message[0])
+                    switch (message[1])
                     {
                         case 0:
                             Language = "English";
@@ -2255,8 +2257,10 @@ namespace BatchCapture
             double timeTemp = ConvertTwoBytes(ref message, 5) / 100d;
             byte counter = message[33 - add];
             MeasurementMode measurementType;
-            int workInstrBit = message[WRENCHNO_OFFSET];
-            int nextWord = ConvertTwoBytes(ref message, 36);
+            // The work-instruction byte and the second torque word come only in a result long
+            // enough to hold them; a shorter one has neither.
+            int workInstrBit = message.Count > WRENCHNO_OFFSET ? message[WRENCHNO_OFFSET] : 0;
+            int nextWord = message.Count > 37 ? ConvertTwoBytes(ref message, 36) : 0;
             double[] trqVal;
             if (nextWord > 0)
                 trqVal = new[] { DecPt(DisplayedTorque(ConvertTwoBytes(ref message, 1), unitsType), unitsType), DecPt(DisplayedTorque(nextWord, unitsType), unitsType) };
