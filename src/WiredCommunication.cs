@@ -1022,7 +1022,7 @@ namespace BatchCapture
             if (!validOutput.Contains(data[0]))
                 return;
 
-            if (_device.Capabilities.InputReportByteLength <= 0)
+            if (!isSerial && _device.Capabilities.InputReportByteLength <= 0)
                 return;
 
             List<byte> temp = new List<byte>();
@@ -1246,7 +1246,7 @@ namespace BatchCapture
                 }
             }
             SerialNumber = SerialNumber.Trim();
-            Mode = Mode.Trim();
+            Model = Model.Trim();
             Make = Make.Trim();
             // CALDAY holds day*100+month and CALYEAR holds the year, as StoreConfiguration writes
             // them. 5 March 2021 is 503 and 2021, giving "5032021", which is padded to "05032021"
@@ -1531,8 +1531,9 @@ namespace BatchCapture
                     List<byte[]> packageList = new List<byte[]>();
                     // Each report carries STARTSEND and a count byte, so one report holds size
                     // minus 2 payload bytes. Example: with a 9-byte feature report, a 10-byte
-                    // frame goes out as 02 07 plus 7 bytes, then 02 03 plus 3 bytes.
-                    int size = _device.Capabilities.FeatureReportByteLength;
+                    // frame goes out as 02 07 plus 7 bytes, then 02 03 plus 3 bytes. A serial port
+                    // has no report size, so there the frame goes out in one piece.
+                    int size = isSerial ? temp.Count + 2 : _device.Capabilities.FeatureReportByteLength;
                     while (temp.Count() > 0)
                     {
                         if (temp.Count() > size - 2)
@@ -1961,10 +1962,10 @@ namespace BatchCapture
 
         internal int[] TextToInt(string s, int maxLength)
         {
-            int[] vals = new int[s.Length];
-            for (int i = 0; i > maxLength; i++)
+            int[] vals = new int[maxLength];
+            for (int i = 0; i < maxLength; i++)
             {
-                if (s.Length < i)
+                if (s.Length <= i)
                 {
                     vals[i] = Convert.ToInt32(Char.GetNumericValue(' '));
                     continue;
@@ -2492,6 +2493,7 @@ namespace BatchCapture
                     temp.AddRange(val);
                 }
                 WriteToHid(temp.ToArray(), false);
+                return true;
             }
             return false;
         }
