@@ -42,7 +42,7 @@ namespace BatchCapture
         {
             // A null or empty wrench ID is rejected before any property is set.
             if (string.IsNullOrEmpty(resInf.WrenchID)) throw new ArgumentException("Null value", "Wrench ID cannot be null");
-            if (TestId < 0) throw new ArgumentException("Less than zero", "Test id cannot be less than zero");
+            if (resInf.TestID < 0) throw new ArgumentException("Less than zero", "Test id cannot be less than zero");
             // DateTime.Now gives local time, not UTC.
             RecieveTime = DateTime.Now;
             Units = resInf.Units;
@@ -56,7 +56,7 @@ namespace BatchCapture
         public Result(bool success, TorqueUnits units, string wrenchID,int testID, MeasurementMode mode)
         {
             if (string.IsNullOrEmpty(wrenchID)) throw new ArgumentException("Null value", "Wrench ID cannot be null");
-            if (TestId < 0) throw new ArgumentException("Less than zero", "Test id cannot be less than zero");
+            if (testID < 0) throw new ArgumentException("Less than zero", "Test id cannot be less than zero");
             RecieveTime = DateTime.Now;
             Units = units;
             WrenchID = wrenchID;
