@@ -148,13 +148,13 @@ namespace BatchCapture
             }
             // The dialog starts from the current value, and it is written back only on OK. Cancel
             // leaves ConfigValue unchanged.
-            ModeSelect ms = new ModeSelect(usbDevice.ConfigValue);
-            if (ms.ShowDialog() == DialogResult.OK)
-            {
-                usbDevice.ConfigValue = ms.ConfigurationInt;
-                // Sends the modes to a connected wrench; without one it returns false.
-                usbDevice.StoreToWrench();
-            }
+            using (ModeSelect ms = new ModeSelect(usbDevice.ConfigValue))
+                if (ms.ShowDialog() == DialogResult.OK)
+                {
+                    usbDevice.ConfigValue = ms.ConfigurationInt;
+                    // Sends the modes to a connected wrench; without one it returns false.
+                    usbDevice.StoreToWrench();
+                }
         }
 
         /// <summary>
@@ -375,11 +375,11 @@ namespace BatchCapture
             if (NoRadioFound && !AttemptBTStart())
                 return;
 
-            bluetoothConnectionForm f = new bluetoothConnectionForm (false, null);
             // The form may already be disposed once its constructor finishes, and ShowDialog on a
             // disposed form throws.
-            if (!f.IsDisposed)
-                f.ShowDialog();
+            using (bluetoothConnectionForm f = new bluetoothConnectionForm (false, null))
+                if (!f.IsDisposed)
+                    f.ShowDialog();
         }
 
         /// <summary>
