@@ -799,7 +799,9 @@ namespace BatchCapture
                 else
                     Pk1 = false;
 
-                _configValue = value;
+                // Only the bit that no flag holds is kept; the getter adds the bits of the flags
+                // above, so 0x0104 reads back as 0x0100 and 0x4100 as 0x4104.
+                _configValue = value & 0x8000;
             }
         }
         /// <summary>
@@ -1020,7 +1022,7 @@ namespace BatchCapture
             if (!validOutput.Contains(data[0]))
                 return;
 
-            if (_device.Capabilities.InputReportByteLength <= 0)
+            if (!isSerial && _device.Capabilities.InputReportByteLength <= 0)
                 return;
 
             List<byte> temp = new List<byte>();
@@ -1244,7 +1246,7 @@ namespace BatchCapture
                 }
             }
             SerialNumber = SerialNumber.Trim();
-            Mode = Mode.Trim();
+            Model = Model.Trim();
             Make = Make.Trim();
             // CALDAY holds day*100+month and CALYEAR holds the year, as StoreConfiguration writes
             // them. 5 March 2021 is 503 and 2021, giving "5032021", which is padded to "05032021"
@@ -1258,7 +1260,7 @@ namespace BatchCapture
 
 
             // write in calbration info
-            JustMoveAngle = settings[SND_OFFSET] / 10;
+            JustMoveAngle = settings[SND_OFFSET] / 10d;
             Span = ChangeUnits(settings[CAP_OFFSET + settings[CAPUNITS_OFFSET]], settings[CAPUNITS_OFFSET]);
             CalibrationPeriod = settings[CALPERIOD_OFFSET];
             CalibrationUnits = (TorqueUnits)(settings[CAPUNITS_OFFSET] % 255);
@@ -1430,14 +1432,14 @@ namespace BatchCapture
                     case ASCII_CANCEL_COMS:
                         WrenchStatus = WrenchConnectionStatus.ReceivingMessages;
                         break;
-                    // Other reports are parsed on a worker task. That path and the synchronous one
-                    // above share receivedResults, messageStart and awaitingCRC.
+                    // Other reports are parsed here too, on the reading thread, so each report is
+                    // parsed before the next one is read.
                     default:
                         WrenchStatus = WrenchConnectionStatus.ReceivingMessages;
                         List<byte> temp = new List<byte>();
                         for (int i = 1; i <= message[0]; i++)
                             temp.Add(message[i]);
-                        ParseMessage(temp.ToArray(), true);
+                        ParseMessage(temp.ToArray());
                         break;
                 }
                 return true;
@@ -1529,8 +1531,9 @@ namespace BatchCapture
                     List<byte[]> packageList = new List<byte[]>();
                     // Each report carries STARTSEND and a count byte, so one report holds size
                     // minus 2 payload bytes. Example: with a 9-byte feature report, a 10-byte
-                    // frame goes out as 02 07 plus 7 bytes, then 02 03 plus 3 bytes.
-                    int size = _device.Capabilities.FeatureReportByteLength;
+                    // frame goes out as 02 07 plus 7 bytes, then 02 03 plus 3 bytes. A serial port
+                    // has no report size, so there the frame goes out in one piece.
+                    int size = isSerial ? temp.Count + 2 : _device.Capabilities.FeatureReportByteLength;
                     while (temp.Count() > 0)
                     {
                         if (temp.Count() > size - 2)
@@ -1675,7 +1678,7 @@ namespace BatchCapture
                 int minTrq = (int)(pre.TorqueMin * 10);
                 int displayTrq = 0;
                 int units = (int)pre.Units;
-                int convMax = ConvToADC(minTrq, units);
+                int convMax = ConvToADC(maxTrq, units);
                 int angMin = (int)(pre.AngleMin * 10);
                 int angMax = (int)(pre.AngleMax * 10);
                 double span = (int)pre.Span;
@@ -1959,10 +1962,10 @@ namespace BatchCapture
 
         internal int[] TextToInt(string s, int maxLength)
         {
-            int[] vals = new int[s.Length];
-            for (int i = 0; i > maxLength; i++)
+            int[] vals = new int[maxLength];
+            for (int i = 0; i < maxLength; i++)
             {
-                if (s.Length < i)
+                if (s.Length <= i)
                 {
                     vals[i] = Convert.ToInt32(Char.GetNumericValue(' '));
                     continue;
@@ -2067,7 +2070,7 @@ namespace BatchCapture
                     WrenchStatus = WrenchConnectionStatus.ConnectionEstablished;
                     break;
                 case LanguageIn:
-                    switch (message[0])
+                    switch (message[1])
                     {
                         case 0:
                             Language = "English";
@@ -2255,8 +2258,10 @@ namespace BatchCapture
             double timeTemp = ConvertTwoBytes(ref message, 5) / 100d;
             byte counter = message[33 - add];
             MeasurementMode measurementType;
-            int workInstrBit = message[WRENCHNO_OFFSET];
-            int nextWord = ConvertTwoBytes(ref message, 36);
+            // The work-instruction byte and the second torque word come only in a result long
+            // enough to hold them; a shorter one has neither.
+            int workInstrBit = message.Count > WRENCHNO_OFFSET ? message[WRENCHNO_OFFSET] : 0;
+            int nextWord = message.Count > 37 ? ConvertTwoBytes(ref message, 36) : 0;
             double[] trqVal;
             if (nextWord > 0)
                 trqVal = new[] { DecPt(DisplayedTorque(ConvertTwoBytes(ref message, 1), unitsType), unitsType), DecPt(DisplayedTorque(nextWord, unitsType), unitsType) };
@@ -2488,6 +2493,7 @@ namespace BatchCapture
                     temp.AddRange(val);
                 }
                 WriteToHid(temp.ToArray(), false);
+                return true;
             }
             return false;
         }
