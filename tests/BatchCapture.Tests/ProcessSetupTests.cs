@@ -286,5 +286,32 @@ namespace BatchCapture.Tests
             list.DeleteNode(c);
             Assert.Equal(new[] { a, b }, list);
         }
+
+        [Theory]
+        [InlineData("demote")]
+        [InlineData("up")]
+        [InlineData("down")]
+        public void NestedNodesMoveBesideOtherTopLevelEntriesWithChildren(string move)
+        {
+            IList<ITorqueSequenceParameter> list = new BindingList<ITorqueSequenceParameter>();
+            for (int i = 0; i < 3; i++)
+                list.AddNode();
+            list.AddNode(list[0]);
+            list.AddNode(list[1]);
+            list.AddNode(list[1]);
+            list.AddNode(list[2]);
+            ITorqueSequence first = list[1].ChildSequences[0], second = list[1].ChildSequences[1];
+
+            if (move == "demote")
+                list.DemoteNode((ITorqueSequenceParameter)second);
+            else if (move == "up")
+                list.NodeUpQueue((ITorqueSequenceParameter)second);
+            else
+                list.NodeDownQueue((ITorqueSequenceParameter)first);
+
+            if (move == "demote")
+                Assert.Same(second, first.ChildSequences.Single());
+            Assert.Equal(move == "demote" ? new[] { first } : new[] { second, first }, list[1].ChildSequences);
+        }
     }
 }

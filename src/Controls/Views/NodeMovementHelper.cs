@@ -97,14 +97,14 @@ namespace BatchCapture.Controls.Views
                 {
                     for(var i=0; i < list.Count; i++)
                     {
-                        parent = FindNodeParentsFromTopNode(list[i], node.Id, TorqueSequenceActions.FindFirst)?.ElementAt(0);
+                        parent = FindNodeParentsFromTopNode(list[i], node.Id, TorqueSequenceActions.FindFirst)?.FirstOrDefault() ?? parent;
                     }
                 }
             }
             catch (ArgumentOutOfRangeException e)
             {
-                // ElementAt(0) on an empty result throws ArgumentOutOfRangeException, and the move
-                // is then abandoned.
+                // A subtree without the node gives null or an empty result, which keeps the parent
+                // found so far, so nothing here is expected to throw this.
                 return;
             }
             
@@ -233,7 +233,7 @@ namespace BatchCapture.Controls.Views
                     }
                     else
                     {
-                        return;
+                        continue;
                     }
                 }
             }
@@ -277,7 +277,7 @@ namespace BatchCapture.Controls.Views
                     }
                     else
                     {
-                        return;
+                        continue;
                     }
                 }
             }
