@@ -81,6 +81,24 @@ namespace BatchCapture.Development
                 case ListChangedType.ItemChanged:
                     ReorderIndexes();
                     break;
+
+                case ListChangedType.Reset:
+                    // Clear raises Reset: the panel is built again from what the list holds now.
+                    DisposeSequenceViews();
+                    for (int i = 0; i < _process.Sequences.Count; i++)
+                    {
+                        ShowNewSequence(i);
+                    }
+                    break;
+            }
+        }
+
+        /// <summary>Removes the sequence views from the panel and releases them.</summary>
+        private void DisposeSequenceViews()
+        {
+            foreach (var view in flowLayoutPanel1.Controls.OfType<SequenceTableView>().ToList())
+            {
+                view.Dispose();
             }
         }
 
@@ -177,6 +195,7 @@ namespace BatchCapture.Development
 
         private void SelectProcess_combo_SelectedIndexChanged(object sender, EventArgs e)
         {
+            DisposeSequenceViews();
             flowLayoutPanel1.Controls.Clear();
         }
 

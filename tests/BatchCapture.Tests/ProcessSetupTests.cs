@@ -174,6 +174,10 @@ namespace BatchCapture.Tests
             Assert.Equal(ProcessValidationError.NoError, new WorkOrderParameterView(process).SaveProcess(out index));
             Assert.Equal(2, ProcessStore.LoadProcesses().Single().Version);
 
+            // Add clears the process before it asks for the new name; a cancelled name leaves no view.
+            process.Clear();
+            Assert.Empty(edit.Field<FlowLayoutPanel>("flowLayoutPanel1").Controls);
+
             edit.RetireProcess();
             Assert.Empty(ProcessStore.LoadProcesses());
             Assert.Empty(combo.Items);
