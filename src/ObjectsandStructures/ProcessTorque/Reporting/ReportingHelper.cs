@@ -197,7 +197,8 @@ namespace BatchCapture.ObjectsandStructures.ProcessTorque.Reporting
                 BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom
             })
             {
-                var font = new Font(new FontFamily("Arial"), 16, FontStyle.Regular, GraphicsUnit.Pixel);
+                var family = new FontFamily("Arial");
+                var font = new Font(family, 16, FontStyle.Regular, GraphicsUnit.Pixel);
                 // This is the area the zoomed image fills inside the panel; the points are scaled
                 // to it.
                 var newImageSize = ImageHelper.GetImageZoomLayoutSize(panel.BackgroundImage.Size, panel.ClientSize);
@@ -219,6 +220,8 @@ namespace BatchCapture.ObjectsandStructures.ProcessTorque.Reporting
 
                 // Paints the panel and its child controls over the copy at full size.
                 panel.DrawToBitmap(bmp, new Rectangle(new Point(0, 0), bmp.Size));
+                font.Dispose();
+                family.Dispose();
             }
             return bmp;
 
