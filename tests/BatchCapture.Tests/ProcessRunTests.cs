@@ -266,6 +266,45 @@ namespace BatchCapture.Tests
             Assert.All(report, section => Assert.True(section.IsComplete));
         }
 
+        [Fact]
+        public void AReportMadeWithItsSectionsPrintsThem()
+        {
+            var view = Tightening(FlangeA(), out var job);
+            Tighten(view, 1, 50);
+            var sections = job.PrintProcess();
+            var report = new PrintReport(new List<ReportSectionsEnum>(), sections);
+            var document = new PrintDocument { PrintController = new PreviewPrintController() };
+            document.PrintPage += report.Pd_PrintPage;
+            report.Print(document);
+            Assert.All(sections, section => Assert.True(section.IsComplete));
+        }
+
+        [Fact]
+        public void ABrandedReportOnALandscapePageEnds()
+        {
+            var view = Tightening(FlangeA(), out var job);
+            Tighten(view, 1, 50);
+            var sections = job.PrintProcess(new Bitmap(400, 400));
+            var document = TighteningView.CreateDocument(sections);
+            document.DefaultPageSettings.Landscape = true;
+            document.PrintController = new PreviewPrintController();
+            int pages = 0;
+            document.PrintPage += (s, e) => e.HasMorePages &= ++pages < 10;
+            document.Print();
+            Assert.All(sections, section => Assert.True(section.IsComplete));
+        }
+
+        [Fact]
+        public void ASequencePrintedWithManyWorkOrderValuesEnds()
+        {
+            var view = Tightening(FlangeA(), out var job);
+            Tighten(view, 1, 50);
+            for (int i = 0; i < 60; i++)
+                job.JobDetails.WorkOrders.Add(new WorkOrderResult { Parameter = new WorkOrderProcessParameter { Name = "Field " + i }, Value = "V" + i });
+            var sequence = view.Sequence.SequenceToImageSection(job.JobDetails.WorkOrders.ToList());
+            Assert.True(System.Threading.Tasks.Task.Run(() => Render(sequence)).Wait(20000));
+        }
+
         private static int Render(List<IPrintingSection> sections)
         {
             var document = TighteningView.CreateDocument(sections);

@@ -32,11 +32,12 @@ namespace BatchCapture.ObjectsandStructures.ProcessTorque.Reporting {
         }
 
         /// <summary>
-        /// Keeps the given lists by reference and wires Pd_PrintPage to a new document.
+        /// Keeps the given lists by reference, the sections as PrintingSections, and wires
+        /// Pd_PrintPage to a new document.
         /// </summary>
         public PrintReport(List<ReportSectionsEnum> printOrder, List<IPrintingSection> printingSections) {
             _printOrder = printOrder;
-            _printingSections = printingSections;
+            PrintingSections = printingSections;
             _document = new PrintDocument();
             _document.PrintPage += Pd_PrintPage;
         }
@@ -116,6 +117,9 @@ namespace BatchCapture.ObjectsandStructures.ProcessTorque.Reporting {
                     // call finds the image as the first incomplete section.
                     if (this.PrintingSections[i + 1].SectionType == ReportSectionsEnum.Image) break;
                     i++;
+                } else {
+                    // An unfinished section has used up what it can of this page.
+                    break;
                 }
             }
 
@@ -378,19 +382,19 @@ namespace BatchCapture.ObjectsandStructures.ProcessTorque.Reporting {
                 for (int col = 0; col < section.Columns.Count; col++) {
                     IReportingObjectColumn tempCol = section.Columns[col];
 
-                    e.Graphics.DrawRectangle(new Pen(Color.Black),
+                    e.Graphics.DrawRectangle(Pens.Black,
                         new Rectangle(new Point(startLeftRow, topOffset),
                             new Size(tempCol.ColumnWidth, this.LineSpacing)));
 
-                    SolidBrush tempBrush = new SolidBrush(Color.Black);
+                    Brush tempBrush = Brushes.Black;
 
                     // Failed rows print in red across every column.
                     if (!tempRow.Successful) {
-                        tempBrush = new SolidBrush(Color.Red);
+                        tempBrush = Brushes.Red;
                     }
 
 
-                    SizeF stringLength = e.Graphics.MeasureString(tempRow.Result[col].Value, this.SubHeadingFont);
+                    SizeF stringLength = e.Graphics.MeasureString(tempRow.Result[col].Value, this.regularFont);
 
                     e.Graphics.DrawString(tempRow.Result[col].Value, this.regularFont, tempBrush,
                         (new Point
@@ -445,9 +449,9 @@ namespace BatchCapture.ObjectsandStructures.ProcessTorque.Reporting {
             SolidBrush sb = new SolidBrush(Color.Black);
             int leftMargin = this.PageSettings.Margins.Left + LineSpacing;
 
-            // The whole block is skipped, not split, when half its count, rounded up, in lines
-            // doesn't fit. Five headings need 3 × LineSpacing.
-            if ((Math.Round((section.Headings.Count / 2.0), MidpointRounding.AwayFromZero) * this.LineSpacing) >
+            // The whole block is skipped, not split, when its lines don't fit. Five headings need
+            // 5 × LineSpacing.
+            if ((section.Headings.Count * this.LineSpacing) >
                 (this.RemainingPrintBounds.Bottom - this.RemainingPrintBounds.Top))
                 return;
 
@@ -471,9 +475,10 @@ namespace BatchCapture.ObjectsandStructures.ProcessTorque.Reporting {
             int leftMargin = this.PageSettings.Margins.Left + LineSpacing*3;
 
 
-            if (section.Branding != null) {
+            if (section.Branding != null && !section.FirstHeadingPrinted) {
                 // Branding is scaled to the paper width less twice the left offset, and at most
-                // half the paper height. Top then moves past its scaled height.
+                // half the paper height. Top then moves past its scaled height. It is drawn once,
+                // so headings that don't fit below it go to the next page alone.
                 var img = ReportingHelper.ScaleImage(section.Branding,
                     new Size(this.PageSettings.PaperSize.Width - (leftMargin*2),
                         (this.PageSettings.PaperSize.Height/2)));
@@ -481,11 +486,12 @@ namespace BatchCapture.ObjectsandStructures.ProcessTorque.Reporting {
                 e.Graphics.DrawImage(img, new Point(leftMargin, this.RemainingPrintBounds.Top));
 
                 this.RemainingPrintBounds.Top += LineSpacing + img.Height;
+                section.FirstHeadingPrinted = true;
             }
 
-            // Returns without marking the section complete, so the whole section, branding
-            // included, is drawn again on the next call.
-            if ((Math.Round((section.Headings.Count / 2.0), MidpointRounding.AwayFromZero) * this.LineSpacing) >
+            // Returns without marking the section complete, so the headings are drawn on the next
+            // call.
+            if ((section.Headings.Count * this.LineSpacing) >
                 (this.RemainingPrintBounds.Bottom - this.RemainingPrintBounds.Top))
                 return;
 
@@ -516,6 +522,9 @@ namespace BatchCapture.ObjectsandStructures.ProcessTorque.Reporting {
                     // The list is shared through the property, so any holder of it sees it
                     // emptied.
                     this.PrintingSections?.Clear();
+                    HeadingFont?.Dispose();
+                    SubHeadingFont?.Dispose();
+                    regularFont?.Dispose();
                 }
                 _disposedValue = true;
             }
