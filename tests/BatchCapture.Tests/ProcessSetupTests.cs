@@ -174,6 +174,10 @@ namespace BatchCapture.Tests
             Assert.Equal(ProcessValidationError.NoError, new WorkOrderParameterView(process).SaveProcess(out index));
             Assert.Equal(2, ProcessStore.LoadProcesses().Single().Version);
 
+            // Add clears the process before it asks for the new name; a cancelled name leaves no view.
+            process.Clear();
+            Assert.Empty(edit.Field<FlowLayoutPanel>("flowLayoutPanel1").Controls);
+
             edit.RetireProcess();
             Assert.Empty(ProcessStore.LoadProcesses());
             Assert.Empty(combo.Items);
@@ -285,6 +289,33 @@ namespace BatchCapture.Tests
             Assert.Empty(a.ChildSequences);
             list.DeleteNode(c);
             Assert.Equal(new[] { a, b }, list);
+        }
+
+        [Theory]
+        [InlineData("demote")]
+        [InlineData("up")]
+        [InlineData("down")]
+        public void NestedNodesMoveBesideOtherTopLevelEntriesWithChildren(string move)
+        {
+            IList<ITorqueSequenceParameter> list = new BindingList<ITorqueSequenceParameter>();
+            for (int i = 0; i < 3; i++)
+                list.AddNode();
+            list.AddNode(list[0]);
+            list.AddNode(list[1]);
+            list.AddNode(list[1]);
+            list.AddNode(list[2]);
+            ITorqueSequence first = list[1].ChildSequences[0], second = list[1].ChildSequences[1];
+
+            if (move == "demote")
+                list.DemoteNode((ITorqueSequenceParameter)second);
+            else if (move == "up")
+                list.NodeUpQueue((ITorqueSequenceParameter)second);
+            else
+                list.NodeDownQueue((ITorqueSequenceParameter)first);
+
+            if (move == "demote")
+                Assert.Same(second, first.ChildSequences.Single());
+            Assert.Equal(move == "demote" ? new[] { first } : new[] { second, first }, list[1].ChildSequences);
         }
     }
 }
