@@ -1146,7 +1146,7 @@ namespace BatchCapture
             if (portNumber < 0)
                 throw new ArgumentException("Port number not valid.");
             // 38400 baud, 8 data bits, no parity, one stop bit, no flow control.
-            SerialPort temp = new SerialPort()
+            comPort = new SerialPort()
             {
                 PortName = "COM" + portNumber,
                 BaudRate = 38400,
@@ -1157,7 +1157,6 @@ namespace BatchCapture
                 Encoding = Encoding.Default
             };
 
-            comPort = temp;
             if (SerialPort.GetPortNames().Any(x => x == comPort.PortName))
             {
                 // Invalid-operation and access-denied errors reach the caller. Any other failure
