@@ -1060,8 +1060,8 @@ namespace BatchCapture
                 }
                 temp.Add(data[i]);
             }
-            temp.Insert(0, 2);
-            temp.Add(3);
+            temp.Insert(0, ASCII_STARTSEND);
+            temp.Add(ASCII_STOPSEND);
             temp.Add(crc);
             // Framed commands are only queued here. Nothing is written until CheckMessageQueue
             // runs on an incoming reply.
@@ -2002,7 +2002,7 @@ namespace BatchCapture
             message.RemoveAt(message.Count - 1);
             string res = "Result: ";
             // Seeded with 3 to match the sending side in WriteToHid.
-            int crct = 3;
+            int crct = ASCII_STOPSEND;
             for (int i = message.Count, j = 0; j < i; j++)
             {
                 // Undoes the escaping, so 1B 85 becomes 05. i shrinks with the list, which keeps j
