@@ -2253,8 +2253,8 @@ namespace BatchCapture
             if (isGyro)
                 add = 0;
             int unitsType = message[7];
-            double angTemp = ConvertTwoBytes(ref message, 3) / 100d;
-            double timeTemp = ConvertTwoBytes(ref message, 5) / 100d;
+            double timeTemp = ConvertTwoBytes(ref message, 3) / 100d;
+            double dateTemp = ConvertTwoBytes(ref message, 5) / 100d;
             byte counter = message[33 - add];
             MeasurementMode measurementType;
             // The work-instruction byte and the second torque word come only in a result long
@@ -2268,16 +2268,16 @@ namespace BatchCapture
                 trqVal = new[] { DecPt(DisplayedTorque(ConvertTwoBytes(ref message, 1), unitsType), unitsType) };
 
             int year;
-            int hour = (int)timeTemp;
+            int day = (int)dateTemp;
+            int month = (int)Math.Round((dateTemp - (int)dateTemp) * 100, 0);
             int minute = (int)Math.Round((timeTemp - (int)timeTemp) * 100, 0);
-            int seconds = (int)Math.Round((angTemp - (int)angTemp) * 100, 0);
-            int day = (int)angTemp;
-            if (minute > DateTime.Now.Month)
+            int hour = (int)timeTemp;
+            if (month > DateTime.Now.Month)
                 year = DateTime.Now.Year - 1;
             else
                 year = DateTime.Now.Year;
             int angct = (message[16]) + 10000;
-            DateTime date = new DateTime(year, minute, hour, day, seconds, 0);
+            DateTime date = new DateTime(year, month, day, hour, minute, 0);
             byte unitsTmp = message[7];
             int dec = message[15];
             int dec2 = message[14];
@@ -2348,17 +2348,17 @@ namespace BatchCapture
         {
             int unitsTmp = message[7];
             double timeTemp = ConvertTwoBytes(ref message, 3) / 100d;
-            double angTemp = ConvertTwoBytes(ref message, 5) / 100d;
+            double dateTemp = ConvertTwoBytes(ref message, 5) / 100d;
             int hour = (int)timeTemp;
             int minute = (int)Math.Round((timeTemp - (int)timeTemp) * 100, 0);
-            int seconds = (int)Math.Round((angTemp - (int)angTemp) * 100, 0);
-            int day = (int)angTemp;
+            int month = (int)Math.Round((dateTemp - (int)dateTemp) * 100, 0);
+            int day = (int)dateTemp;
             int year;
-            if (seconds > DateTime.Now.Month)
+            if (month > DateTime.Now.Month)
                 year = DateTime.Now.Year - 1;
             else
                 year = DateTime.Now.Year;
-            DateTime date = new DateTime(year, seconds, day, hour, minute, 0);
+            DateTime date = new DateTime(year, month, day, hour, minute, 0);
             TorqueUnits units = (TorqueUnits)(message[7] % 255);
             double clickTrq = DecPt(DisplayedTorque(ConvToADC(ConvertTwoBytes(ref message, 10), message[14]), unitsTmp), unitsTmp);
             double angVal = DecPt(DisplayedTorque(ConvToADC(ConvertTwoBytes(ref message, 8), message[14]), unitsTmp), unitsTmp);
