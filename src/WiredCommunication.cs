@@ -2276,13 +2276,13 @@ namespace BatchCapture
                 year = DateTime.Now.Year - 1;
             else
                 year = DateTime.Now.Year;
-            int angct = (message[16]) + 10000;
+            int testId = (message[16]) + 10000;
             DateTime date = new DateTime(year, month, day, hour, minute, 0);
             byte unitsTmp = message[7];
             int dec = message[15];
             int dec2 = message[14];
             double clickTrq = DecPt(DisplayedTorque(ConvToADC(ConvertTwoBytes(ref message, 10), dec2), unitsType), unitsType);
-            double angVal = DecPt(DisplayedTorque(ConvToADC(ConvertTwoBytes(ref message, 8), dec2), unitsType), unitsType);
+            double maxTrq = DecPt(DisplayedTorque(ConvToADC(ConvertTwoBytes(ref message, 8), dec2), unitsType), unitsType);
             double setVal = DecPt(DisplayedTorque(ConvToADC(ConvertTwoBytes(ref message, CAL_OFFSET), dec2), unitsType), unitsType);
 
             // new rounding
@@ -2300,7 +2300,7 @@ namespace BatchCapture
                 return input;
             }
             clickTrq = CheckRounding(clickTrq);
-            angVal = CheckRounding(angVal);
+            maxTrq = CheckRounding(maxTrq);
             setVal = CheckRounding(setVal);
             // The first match wins. A dec value above 100 marks a click result and has 100 taken
             // off.
@@ -2322,8 +2322,8 @@ namespace BatchCapture
             else
                 measurementType = MeasurementMode.Unknown;
 
-            ResultInfo torqResultInfo = new ResultInfo((TorqueUnits)unitsTmp, serial, angct, date, string.Empty, measurementType);
-            TorqueInfo torqueEvents = new TorqueInfo(trqVal, angVal, clickTrq, setVal);
+            ResultInfo torqResultInfo = new ResultInfo((TorqueUnits)unitsTmp, serial, testId, date, string.Empty, measurementType);
+            TorqueInfo torqueEvents = new TorqueInfo(trqVal, maxTrq, clickTrq, setVal);
 
             if (isGyro)
             {
@@ -2334,9 +2334,9 @@ namespace BatchCapture
                     temp -= 65536;
                 double[] angleCounted = { temp / 10 };
 
-                double jr = ConvertTwoBytes(ref message, 18 - add) / 10;
-                double sender = ConvertTwoBytes(ref message, 20 - add) / 10;
-                AngleInfo angleEvents = new AngleInfo(angleCounted, sender, jr, new double[1]);
+                double angleMin = ConvertTwoBytes(ref message, 18 - add) / 10;
+                double angleMax = ConvertTwoBytes(ref message, 20 - add) / 10;
+                AngleInfo angleEvents = new AngleInfo(angleCounted, angleMax, angleMin, new double[1]);
 
                 double cclicks = angleCounted.Sum();
                 return new HidResult(torqueEvents, torqResultInfo, angleEvents, dec);
@@ -2361,12 +2361,12 @@ namespace BatchCapture
             DateTime date = new DateTime(year, month, day, hour, minute, 0);
             TorqueUnits units = (TorqueUnits)(message[7] % 255);
             double clickTrq = DecPt(DisplayedTorque(ConvToADC(ConvertTwoBytes(ref message, 10), message[14]), unitsTmp), unitsTmp);
-            double angVal = DecPt(DisplayedTorque(ConvToADC(ConvertTwoBytes(ref message, 8), message[14]), unitsTmp), unitsTmp);
+            double maxTrq = DecPt(DisplayedTorque(ConvToADC(ConvertTwoBytes(ref message, 8), message[14]), unitsTmp), unitsTmp);
             double setVal = DecPt(DisplayedTorque(ConvToADC(ConvertTwoBytes(ref message, CAL_OFFSET), message[14]), unitsTmp), unitsTmp);
             double[] trqVal = new double[] { DecPt(DisplayedTorque(ConvertTwoBytes(ref message, 1), unitsTmp), unitsTmp) };
-            int wnum = message[15] + 10000;
-            ResultInfo torqResultInfo = new ResultInfo(units, serial, wnum, date, string.Empty, MeasurementMode.Unknown);
-            TorqueInfo torqueEvents = new TorqueInfo(trqVal, angVal, clickTrq, setVal);
+            int testId = message[15] + 10000;
+            ResultInfo torqResultInfo = new ResultInfo(units, serial, testId, date, string.Empty, MeasurementMode.Unknown);
+            TorqueInfo torqueEvents = new TorqueInfo(trqVal, maxTrq, clickTrq, setVal);
             if (ver == PCBVersion.GYRO)
             {
                 double temp = ConvertTwoBytes(ref message, 18);
@@ -2374,9 +2374,9 @@ namespace BatchCapture
                     temp -= 65536;
                 double[] angleCounted = { temp / 10 };
 
-                double jr = ConvertTwoBytes(ref message, 16) / 10;
-                double sender = ConvertTwoBytes(ref message, 20) / 10;
-                AngleInfo angleEvents = new AngleInfo(angleCounted, sender, jr, new double[1]);
+                double angleMin = ConvertTwoBytes(ref message, 16) / 10;
+                double angleMax = ConvertTwoBytes(ref message, 20) / 10;
+                AngleInfo angleEvents = new AngleInfo(angleCounted, angleMax, angleMin, new double[1]);
                 double cclicks = angleCounted.Sum();
                 return new HidResult(torqueEvents, torqResultInfo, angleEvents);
             }
