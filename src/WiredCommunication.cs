@@ -1537,20 +1537,20 @@ namespace BatchCapture
                     {
                         if (temp.Count() > size - 2)
                         {
-                            List<byte> ll = new List<byte> { ASCII_STARTSEND, Convert.ToByte(size - 2) };
+                            List<byte> package = new List<byte> { ASCII_STARTSEND, Convert.ToByte(size - 2) };
                             for (int i = 0; i < size - 2; i++)
                             {
-                                ll.Add(temp[0]);
+                                package.Add(temp[0]);
                                 temp.RemoveAt(0);
                             }
-                            packageList.Add(ll.ToArray());
+                            packageList.Add(package.ToArray());
                         }
                         else
                         {
-                            List<byte> ll = new List<byte> { ASCII_STARTSEND, Convert.ToByte(temp.Count) };
-                            ll.AddRange(temp);
+                            List<byte> package = new List<byte> { ASCII_STARTSEND, Convert.ToByte(temp.Count) };
+                            package.AddRange(temp);
                             temp.Clear();
-                            packageList.Add(ll.ToArray());
+                            packageList.Add(package.ToArray());
                         }
                     }
 
@@ -1596,24 +1596,24 @@ namespace BatchCapture
                 temp.Clear();
                 WriteToHid(new byte[] { ASCII_ENQ }, true, true);
                 WriteToHid(new byte[] { WRITESETTINGSPRESET }, false);
-                List<int> temp2 = new List<int>();
+                List<int> presetNumbers = new List<int>();
                 foreach (UsbPreset p in presets)
-                    temp2.Add(p.PresetNumber);
+                    presetNumbers.Add(p.PresetNumber);
 
                 // Slots without a local preset are written as an empty preset, so every slot is
                 // overwritten.
                 for (int i = 0; i < 98; i++)
                 {
-                    if (temp2.Contains(i))
+                    if (presetNumbers.Contains(i))
                     {
-                        int ind = temp2.IndexOf(i);
+                        int ind = presetNumbers.IndexOf(i);
                         StorePreset(presets[ind]);
                         // The preset index is lowered in place without being flagged, so it is not
                         // sent. A higher preset number goes to MAXPRST_OFFSET and is flagged.
-                        if (settings[PRSTIND_OFFSET] > temp2[ind])
-                            settings[PRSTIND_OFFSET] = temp2[ind];
-                        if (settings[PRSTIND_OFFSET] < temp2[ind])
-                            ConvertToSetting(MAXPRST_OFFSET, temp2[ind]);
+                        if (settings[PRSTIND_OFFSET] > presetNumbers[ind])
+                            settings[PRSTIND_OFFSET] = presetNumbers[ind];
+                        if (settings[PRSTIND_OFFSET] < presetNumbers[ind])
+                            ConvertToSetting(MAXPRST_OFFSET, presetNumbers[ind]);
                     }
                     else
                         StorePreset(new UsbPreset(0, 0, 0, TorqueUnits.LBFT, i, 0));
@@ -1624,10 +1624,10 @@ namespace BatchCapture
                 {
                     if (settingsChanged[i])
                     {
-                        List<byte> temp3 = new List<byte> { WRITESETTINGS };
-                        temp3.AddRange(ConvertTwoBytes(settings[i]));
-                        temp3.Add((byte)i);
-                        WriteToHid(temp3.ToArray(), false);
+                        List<byte> settingData = new List<byte> { WRITESETTINGS };
+                        settingData.AddRange(ConvertTwoBytes(settings[i]));
+                        settingData.Add((byte)i);
+                        WriteToHid(settingData.ToArray(), false);
                     }
                     TaskProgress += 1;
                 }
@@ -1866,12 +1866,12 @@ namespace BatchCapture
         bool ConvertToSetting(int offset, int length, string setting)
         {
             setting += "              ";
-            int j2 = offset;
-            int j3 = 0;
-            for (; j2 < offset + (length / 2); j2++)
+            int settingIndex = offset;
+            int charIndex = 0;
+            for (; settingIndex < offset + (length / 2); settingIndex++)
             {
-                ConvertToSetting(j2, GetInt(setting.Substring(j3, 2)));
-                j3 += 2;
+                ConvertToSetting(settingIndex, GetInt(setting.Substring(charIndex, 2)));
+                charIndex += 2;
             }
             return true;
         }
