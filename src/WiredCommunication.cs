@@ -1073,7 +1073,7 @@ namespace BatchCapture
         /// <returns></returns>
         internal bool ConnectWrench()
         {
-            if (WrenchStatus > 0)
+            if (WrenchStatus > WrenchConnectionStatus.Disconnected)
                 return false;
 
             // An existing device is closed and reopened rather than enumerated again.
