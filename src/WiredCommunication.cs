@@ -2280,10 +2280,10 @@ namespace BatchCapture
             DateTime date = new DateTime(year, month, day, hour, minute, 0);
             byte unitsTmp = message[7];
             int dec = message[15];
-            int dec2 = message[14];
-            double clickTrq = DecPt(DisplayedTorque(ConvToADC(ConvertTwoBytes(ref message, 10), dec2), unitsType), unitsType);
-            double maxTrq = DecPt(DisplayedTorque(ConvToADC(ConvertTwoBytes(ref message, 8), dec2), unitsType), unitsType);
-            double setVal = DecPt(DisplayedTorque(ConvToADC(ConvertTwoBytes(ref message, CAL_OFFSET), dec2), unitsType), unitsType);
+            int limitUnits = message[14];
+            double clickTrq = DecPt(DisplayedTorque(ConvToADC(ConvertTwoBytes(ref message, 10), limitUnits), unitsType), unitsType);
+            double maxTrq = DecPt(DisplayedTorque(ConvToADC(ConvertTwoBytes(ref message, 8), limitUnits), unitsType), unitsType);
+            double setVal = DecPt(DisplayedTorque(ConvToADC(ConvertTwoBytes(ref message, CAL_OFFSET), limitUnits), unitsType), unitsType);
 
             // new rounding
 
