@@ -235,8 +235,7 @@ namespace BatchCapture
             // clipboard call from running then.
             if (index >= 0 && index < btconnectionListbox.Items.Count)
             {
-                string tempString = (string)btconnectionListbox.SelectedItem;
-                Clipboard.SetText(tempString);
+                Clipboard.SetText((string)btconnectionListbox.SelectedItem);
             }
         }
 
@@ -346,8 +345,7 @@ namespace BatchCapture
             presetform.ShowDialog();
             if (presetform.DialogResult == DialogResult.OK)
             {
-                DataTable handles = presetform.HandlesCollection;
-                LoadQueue(handles);
+                LoadQueue(presetform.HandlesCollection);
             }
         }
 
