@@ -247,9 +247,9 @@ namespace BatchCapture
             {
                 if (SelectedConnection > -1)
                 {
-                    string tempString = customMessages_drop.Text;
-                    BtConnections[SelectedConnection].SendMessage(tempString, false);
-                    btconnectionListbox.Items.Add(tempString);
+                    string text = customMessages_drop.Text;
+                    BtConnections[SelectedConnection].SendMessage(text, false);
+                    btconnectionListbox.Items.Add(text);
                 }
                 // Handled is set even when nothing is sent, so Enter gets no default handling in
                 // the box.
