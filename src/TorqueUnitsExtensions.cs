@@ -90,9 +90,9 @@ namespace BatchCapture
         /// Unknown and any unlisted unit both give "lbf.ft", which parses back as LBFT. Every other
         /// returned text parses back to its own unit.
         /// </summary>
-        public static string GetString(this TorqueUnits mode)
+        public static string GetString(this TorqueUnits units)
         {
-            switch (mode)
+            switch (units)
             {
                 case TorqueUnits.CMKG:
                     return "cMkg";
