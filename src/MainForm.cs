@@ -235,8 +235,7 @@ namespace BatchCapture
             // clipboard call from running then.
             if (index >= 0 && index < btconnectionListbox.Items.Count)
             {
-                string tempString = (string)btconnectionListbox.SelectedItem;
-                Clipboard.SetText(tempString);
+                Clipboard.SetText((string)btconnectionListbox.SelectedItem);
             }
         }
 
@@ -248,9 +247,9 @@ namespace BatchCapture
             {
                 if (SelectedConnection > -1)
                 {
-                    string tempString = customMessages_drop.Text;
-                    BtConnections[SelectedConnection].SendMessage(tempString, false);
-                    btconnectionListbox.Items.Add(tempString);
+                    string text = customMessages_drop.Text;
+                    BtConnections[SelectedConnection].SendMessage(text, false);
+                    btconnectionListbox.Items.Add(text);
                 }
                 // Handled is set even when nothing is sent, so Enter gets no default handling in
                 // the box.
@@ -346,8 +345,7 @@ namespace BatchCapture
             presetform.ShowDialog();
             if (presetform.DialogResult == DialogResult.OK)
             {
-                DataTable handles = presetform.HandlesCollection;
-                LoadQueue(handles);
+                LoadQueue(presetform.HandlesCollection);
             }
         }
 
