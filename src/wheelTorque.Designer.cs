@@ -1309,7 +1309,7 @@ namespace BatchCapture
             saveParamsBtn.TabIndex = 24;
             saveParamsBtn.Text = "Save Parameters";
             saveParamsBtn.UseVisualStyleBackColor = false;
-            saveParamsBtn.Click += new System.EventHandler(RunTest_Click);
+            saveParamsBtn.Click += new System.EventHandler(SaveParamsBtn_Click);
             // 
             // label27
             // 

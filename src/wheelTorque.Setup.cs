@@ -658,7 +658,7 @@ namespace BatchCapture
         }
 
         /// <summary>Save Parameters.</summary>
-        private void RunTest_Click(object sender, EventArgs e)
+        private void SaveParamsBtn_Click(object sender, EventArgs e)
         {
             string error = CheckParameters();
             if (error != null)

@@ -33,7 +33,7 @@ namespace BatchCapture.Tests
             form.Field<NumericUpDown>("saveMax_num").Value = 500;
             form.Field<ComboBox>("saveUnits").SelectedItem = "lbf.ft";
             Assert.Null(form.Call("CheckParameters"));
-            form.Call("RunTest_Click", form, EventArgs.Empty);
+            form.Call("SaveParamsBtn_Click", form, EventArgs.Empty);
             form.Field<ComboBox>("model_drop").Text = "TRUCK-A";
             Assert.Null(form.Call("SaveModel"));
             form.Field<ComboBox>("vinCreation_drop").Text = "VIN123";
