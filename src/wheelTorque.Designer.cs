@@ -543,7 +543,7 @@ namespace BatchCapture
             hideReporting.TabIndex = 13;
             hideReporting.Text = "Hide reporting";
             hideReporting.UseVisualStyleBackColor = false;
-            hideReporting.Click += new System.EventHandler(ButtonModified1_Click_1);
+            hideReporting.Click += new System.EventHandler(HideReporting_Click);
             // 
             // SessionListFlow
             // 
@@ -1524,7 +1524,7 @@ namespace BatchCapture
             printRetorqueBtn.TabIndex = 1;
             printRetorqueBtn.Text = "Retorque report";
             printRetorqueBtn.UseVisualStyleBackColor = false;
-            printRetorqueBtn.Click += new System.EventHandler(ButtonModified2_Click);
+            printRetorqueBtn.Click += new System.EventHandler(PrintRetorqueBtn_Click);
             // 
             // installReport
             // 
@@ -1544,7 +1544,7 @@ namespace BatchCapture
             installReport.TabIndex = 0;
             installReport.Text = "Installation report";
             installReport.UseVisualStyleBackColor = false;
-            installReport.Click += new System.EventHandler(ButtonModified1_Click);
+            installReport.Click += new System.EventHandler(InstallReport_Click);
             // 
             // minimumAngleLbl
             // 

@@ -717,7 +717,7 @@ namespace BatchCapture
         }
 
         /// <summary>Hide reporting.</summary>
-        private void ButtonModified1_Click_1(object sender, EventArgs e)
+        private void HideReporting_Click(object sender, EventArgs e)
         {
             reportListPanel.Visible = false;
             addVehiclePan.Visible = true;

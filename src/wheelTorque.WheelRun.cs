@@ -736,13 +736,13 @@ namespace BatchCapture
         }
 
         /// <summary>Installation report.</summary>
-        private void ButtonModified1_Click(object sender, EventArgs e)
+        private void InstallReport_Click(object sender, EventArgs e)
         {
             PrintWheelReport(2);
         }
 
         /// <summary>Retorque report.</summary>
-        private void ButtonModified2_Click(object sender, EventArgs e)
+        private void PrintRetorqueBtn_Click(object sender, EventArgs e)
         {
             PrintWheelReport(3);
         }

@@ -175,7 +175,7 @@ namespace BatchCapture.Tests
             Assert.EndsWith(" - Retorque", sessions[1].Text);
             Assert.True(form.Field<Panel>("reportListPanel").Visible);
             Assert.True(form.Field<Button>("fleetPolicy_btn").Visible);
-            form.Call("ButtonModified1_Click_1", form, EventArgs.Empty);
+            form.Call("HideReporting_Click", form, EventArgs.Empty);
             Assert.False(form.Field<Panel>("reportListPanel").Visible);
             Assert.True(form.Field<Panel>("addVehiclePan").Visible);
         }
