@@ -1086,7 +1086,7 @@ namespace BatchCapture
             selectWheelDGV.Size = new Size(448, 520);
             selectWheelDGV.TabIndex = 14;
             selectWheelDGV.CellMouseDoubleClick += new DataGridViewCellMouseEventHandler(TestWheel_Click);
-            selectWheelDGV.SelectionChanged += new System.EventHandler(ResultsDGV_SelectionChanged);
+            selectWheelDGV.SelectionChanged += new System.EventHandler(SelectWheelDGV_SelectionChanged);
             selectWheelDGV.KeyDown += new KeyEventHandler(SelectWheelDGV_KeyDown);
             // 
             // label40

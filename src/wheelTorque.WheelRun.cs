@@ -214,7 +214,7 @@ namespace BatchCapture
             SelectWheel_SizeChanged(this, EventArgs.Empty);
         }
 
-        private void ResultsDGV_SelectionChanged(object sender, EventArgs e)
+        private void SelectWheelDGV_SelectionChanged(object sender, EventArgs e)
         {
             foreach (DataGridViewCell wheelCell in selectWheelDGV.Rows.Cast<DataGridViewRow>().SelectMany(row => row.Cells.Cast<DataGridViewCell>()).Where(c => c.Tag is Color))
             {
