@@ -346,14 +346,14 @@ namespace BatchCapture
 			int messageRightSpacing = 40 + Convert.ToInt32(paperWidth, CultureInfo.InvariantCulture);
 
 			int res = 0;
-			int zeroCounter = 0, oneCounter = 0, twoCounter = 0;
+			int doubleWheels = 0, singleWheels = 0, steerWheels = 0;
 			// The results table gets one row per wheel whose type is 1, 2 or 3, and other type
-			// values add no row. zeroCounter counts type 2 and twoCounter counts type 3.
+			// values add no row. doubleWheels counts type 2 and steerWheels counts type 3.
 			foreach (int i in currentVehicle.WheelTypes)
 			{
-				if (i == 1) { oneCounter++; }
-				else if (i == 2) { zeroCounter++; }
-				else if (i == 3) { twoCounter++; }
+				if (i == 1) { singleWheels++; }
+				else if (i == 2) { doubleWheels++; }
+				else if (i == 3) { steerWheels++; }
 
 			}
 			string operatorID = string.Empty;
@@ -408,7 +408,7 @@ namespace BatchCapture
 				for (int mileageIndx = currentMileageCnt; mileageIndx < Mileages.Count(); mileageIndx++)
 				{
 					// Each mileage gets a table of its own: its readings, dates, wrenches and operators.
-					results = new double[zeroCounter + oneCounter + twoCounter, currentVehicle.StudsCnt.Max() + 1];
+					results = new double[doubleWheels + singleWheels + steerWheels, currentVehicle.StudsCnt.Max() + 1];
 					timedate = wrenchID = operatorID = string.Empty;
 					// Only readings taken after the reference mileage are selected, grouped to one
 					// row per fastener and location.
