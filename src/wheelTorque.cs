@@ -35,7 +35,7 @@ namespace BatchCapture
 			int maxFastners = currentVehicle.StudsCnt.Max() + 1;
 
 			//Set the largest note width for this session print out.
-			var paperWidth = ((ev.PageSettings.PaperSize.Width - 80f) / maxFastners);
+			var columnWidth = ((ev.PageSettings.PaperSize.Width - 80f) / maxFastners);
 
 			//we will need these two varibles eventually.
 			var pageWidth = ev.PageSettings.PaperSize.Width;
@@ -51,10 +51,10 @@ namespace BatchCapture
 			//move right for better look
 			int messageRightSpacing = 40;
 
-			//change paperwidth to be wider if angle is enabled
+			//change columnWidth to be wider if angle is enabled
 			if (angle_Enabled)
 			{
-				paperWidth = paperWidth / 3 + (paperWidth / 3) * 2;
+				columnWidth = columnWidth / 3 + (columnWidth / 3) * 2;
 			}
 
 			var printHeight = Convert.ToInt32(ev.Graphics.MeasureString(tableTitle, hFont).Height);
@@ -88,17 +88,17 @@ namespace BatchCapture
 
 
 
-			ev.Graphics.DrawRectangle(black, messageRightSpacing, yPos, paperWidth, tableRowHeight * 2);
+			ev.Graphics.DrawRectangle(black, messageRightSpacing, yPos, columnWidth, tableRowHeight * 2);
 			var word1 = "Wheel";
 			var word2 = "position";
 			// When "Wheelposition" is wider than one column, the two words are centred on separate
 			// lines within the two-row cell. Otherwise the phrase sits on the second row.
-			if (ev.Graphics.MeasureString(word1 + word2, tableHeadings).Width > paperWidth)
+			if (ev.Graphics.MeasureString(word1 + word2, tableHeadings).Width > columnWidth)
 			{
 				int word1Width = (int)ev.Graphics.MeasureString(word1, tableHeadings).Width;
-				int word1Midpoint = Convert.ToInt32(paperWidth / 2, CultureInfo.InvariantCulture) - word1Width / 2;
+				int word1Midpoint = Convert.ToInt32(columnWidth / 2, CultureInfo.InvariantCulture) - word1Width / 2;
 				int word2Width = (int)ev.Graphics.MeasureString(word2, tableHeadings).Width;
-				int word2Midpoint = Convert.ToInt32(paperWidth / 2, CultureInfo.InvariantCulture) - word2Width / 2;
+				int word2Midpoint = Convert.ToInt32(columnWidth / 2, CultureInfo.InvariantCulture) - word2Width / 2;
 				ev.Graphics.DrawString(word1, tableHeadings, CurrentBrush, new System.Drawing.Point(messageRightSpacing + word1Midpoint, yPos + tableRowHeight / 3));
 				ev.Graphics.DrawString(word2, tableHeadings, CurrentBrush, new System.Drawing.Point(messageRightSpacing + word2Midpoint, yPos + tableRowHeight));
 			}
@@ -106,12 +106,12 @@ namespace BatchCapture
 			{
 				var word = "Wheel Position";
 				int wordWidth = (int)ev.Graphics.MeasureString(word, tableHeadings).Width;
-				int wordMidpoint = Convert.ToInt32(paperWidth / 2, CultureInfo.InvariantCulture) - wordWidth / 2;
+				int wordMidpoint = Convert.ToInt32(columnWidth / 2, CultureInfo.InvariantCulture) - wordWidth / 2;
 				ev.Graphics.DrawString(word, tableHeadings, CurrentBrush, new System.Drawing.Point(messageRightSpacing + wordMidpoint, yPos + tableRowHeight));
 			}
 			// The Fastener number band covers only the top row above the fastener columns, and the
 			// numbered cells fill the second row.
-			ev.Graphics.DrawRectangle(black, messageRightSpacing + paperWidth, yPos, paperWidth * (maxFastners - 1), tableRowHeight);
+			ev.Graphics.DrawRectangle(black, messageRightSpacing + columnWidth, yPos, columnWidth * (maxFastners - 1), tableRowHeight);
 
 			// This label is centred on the whole paper width, not on the band.
 			ev.Graphics.DrawString("Fastener number", tableHeadings, CurrentBrush, new System.Drawing.Point(ev.PageSettings.PaperSize.Width / 2 - Convert.ToInt32(ev.Graphics.MeasureString("Fastener number", tableHeadings).Width, CultureInfo.InvariantCulture) / 2, yPos + 1));
@@ -121,9 +121,9 @@ namespace BatchCapture
 			{
 				var str = Convert.ToString(tableIndex[i], CultureInfo.InvariantCulture);
 				int wordWidth = Convert.ToInt32(ev.Graphics.MeasureString(str, tableHeadings).Width, CultureInfo.InvariantCulture);
-				int wordMidpoint = Convert.ToInt32(paperWidth / 2, CultureInfo.InvariantCulture) - wordWidth / 2;
-				ev.Graphics.DrawString(str, tableHeadings, CurrentBrush, new System.Drawing.Point(Convert.ToInt32(messageRightSpacing + paperWidth * i + wordMidpoint + paperWidth, CultureInfo.InvariantCulture), yPos + tableRowHeight + 1));
-				ev.Graphics.DrawRectangle(black, messageRightSpacing + paperWidth * (i + 1), yPos + tableRowHeight, paperWidth, tableRowHeight);
+				int wordMidpoint = Convert.ToInt32(columnWidth / 2, CultureInfo.InvariantCulture) - wordWidth / 2;
+				ev.Graphics.DrawString(str, tableHeadings, CurrentBrush, new System.Drawing.Point(Convert.ToInt32(messageRightSpacing + columnWidth * i + wordMidpoint + columnWidth, CultureInfo.InvariantCulture), yPos + tableRowHeight + 1));
+				ev.Graphics.DrawRectangle(black, messageRightSpacing + columnWidth * (i + 1), yPos + tableRowHeight, columnWidth, tableRowHeight);
 			}
 
 			// Moves below both heading rows so the data starts under them.
@@ -153,7 +153,7 @@ namespace BatchCapture
 			int tableRowHeight = 20;
 
 			//Set the largest note width for this session print out.
-			var paperWidth = (ev.PageSettings.PaperSize.Width - 80f) / tableCols;
+			var columnWidth = (ev.PageSettings.PaperSize.Width - 80f) / tableCols;
 
 			//we will need these two varibles eventually.
 			var pageWidth = ev.PageSettings.PaperSize.Width;
@@ -167,14 +167,14 @@ namespace BatchCapture
 			int messageRightSpacing = 40;
 
 
-			//change paperwidth to be wider if angle is enabled
+			//change columnWidth to be wider if angle is enabled
 			if (angle_Enabled)
 			{
-				paperWidth = paperWidth / 3 + (paperWidth / 3) * 2;
+				columnWidth = columnWidth / 3 + (columnWidth / 3) * 2;
 			}
 			// From here messageRightSpacing is the left edge of fastener column 1, and the wheel
 			// position cell is drawn one column width to its left.
-			messageRightSpacing += Convert.ToInt32(paperWidth, CultureInfo.InvariantCulture);
+			messageRightSpacing += Convert.ToInt32(columnWidth, CultureInfo.InvariantCulture);
 
 			// Rows are drawn 40 high, the same as the two heading rows together and as the
 			// retorque rows.
@@ -217,7 +217,7 @@ namespace BatchCapture
 						//Work out the widths and dimensions of each element by adding them all together.
 						SizeF elemntSize = ev.Graphics.MeasureString(str, headingFont);
 						int eWidth = Convert.ToInt32(elemntSize.Width, CultureInfo.InvariantCulture);
-						int eMidpoint = Convert.ToInt32(paperWidth / 2, CultureInfo.InvariantCulture) - eWidth / 2;
+						int eMidpoint = Convert.ToInt32(columnWidth / 2, CultureInfo.InvariantCulture) - eWidth / 2;
 
 						int index = 0;
 						int tableIndex = wheelResults.ColumnCount;
@@ -227,8 +227,8 @@ namespace BatchCapture
 						{
 							tableIndex = wheelResults.ColumnCount / 2;
 						}
-						ev.Graphics.DrawRectangle(black, messageRightSpacing - paperWidth * 1, yPos + (tableRowHeight * res), paperWidth, tableRowHeight);
-						ev.Graphics.DrawString(str, headingFont, new SolidBrush(Color.Black), new System.Drawing.Point(messageRightSpacing - Convert.ToInt32(paperWidth, CultureInfo.InvariantCulture) + eMidpoint, yPos + (tableRowHeight * res) + 1));
+						ev.Graphics.DrawRectangle(black, messageRightSpacing - columnWidth * 1, yPos + (tableRowHeight * res), columnWidth, tableRowHeight);
+						ev.Graphics.DrawString(str, headingFont, new SolidBrush(Color.Black), new System.Drawing.Point(messageRightSpacing - Convert.ToInt32(columnWidth, CultureInfo.InvariantCulture) + eMidpoint, yPos + (tableRowHeight * res) + 1));
 						int passed = 0;
 						for (int j = 0; j < tableIndex; j++)
 						{
@@ -238,7 +238,7 @@ namespace BatchCapture
 							//Work out the widths and dimensions of each element by adding them all together.
 							elemntSize = ev.Graphics.MeasureString(line, regularText);
 							int eWidth2 = Convert.ToInt32(elemntSize.Width, CultureInfo.InvariantCulture);
-							int eMidpoint2 = Convert.ToInt32(paperWidth / 2, CultureInfo.InvariantCulture) - eWidth2 / 2;
+							int eMidpoint2 = Convert.ToInt32(columnWidth / 2, CultureInfo.InvariantCulture) - eWidth2 / 2;
 
 							//Set the height to print at.
 							//Now we can actually print out the element.
@@ -270,10 +270,10 @@ namespace BatchCapture
 									passed = 1;
 								}
 							}
-							var el = new RectangleF(((paperWidth) * (index)) + messageRightSpacing, yPos + (tableRowHeight * res), paperWidth, tableRowHeight);
+							var el = new RectangleF(((columnWidth) * (index)) + messageRightSpacing, yPos + (tableRowHeight * res), columnWidth, tableRowHeight);
 							//create an outlined box with the same dimensions as the wording
-							ev.Graphics.DrawRectangle(black, ((paperWidth) * (index)) + messageRightSpacing, yPos + (tableRowHeight * res), paperWidth, tableRowHeight);
-							ev.Graphics.DrawString(line, regularText, CurrentBrush, new System.Drawing.Point(Convert.ToInt32((paperWidth) * index, CultureInfo.InvariantCulture) + eMidpoint2 + messageRightSpacing, yPos + (tableRowHeight / 3 + (tableRowHeight * res)) + 1));
+							ev.Graphics.DrawRectangle(black, ((columnWidth) * (index)) + messageRightSpacing, yPos + (tableRowHeight * res), columnWidth, tableRowHeight);
+							ev.Graphics.DrawString(line, regularText, CurrentBrush, new System.Drawing.Point(Convert.ToInt32((columnWidth) * index, CultureInfo.InvariantCulture) + eMidpoint2 + messageRightSpacing, yPos + (tableRowHeight / 3 + (tableRowHeight * res)) + 1));
 							index++;
 						}
 						// The status label reuses the brush and font left by the last cell, so it
@@ -287,8 +287,8 @@ namespace BatchCapture
 									// A short gray line across the middle half of the wheel
 									// position cell divides the wheel label above from the status
 									// text below.
-									ev.Graphics.DrawLine(gray, messageRightSpacing - paperWidth / 4, yPos + tableRowHeight / 2 + tableRowHeight * res, messageRightSpacing - paperWidth * 3 / 4, yPos + (tableRowHeight / 2 + tableRowHeight * res));
-									ev.Graphics.DrawString("Passed", regularText, CurrentBrush, new System.Drawing.Point(messageRightSpacing - Convert.ToInt32(paperWidth * 1, CultureInfo.InvariantCulture) + Convert.ToInt32(paperWidth / 2 - ewidth / 2, CultureInfo.InvariantCulture), yPos + (tableRowHeight / 2 + tableRowHeight * res) + 1));
+									ev.Graphics.DrawLine(gray, messageRightSpacing - columnWidth / 4, yPos + tableRowHeight / 2 + tableRowHeight * res, messageRightSpacing - columnWidth * 3 / 4, yPos + (tableRowHeight / 2 + tableRowHeight * res));
+									ev.Graphics.DrawString("Passed", regularText, CurrentBrush, new System.Drawing.Point(messageRightSpacing - Convert.ToInt32(columnWidth * 1, CultureInfo.InvariantCulture) + Convert.ToInt32(columnWidth / 2 - ewidth / 2, CultureInfo.InvariantCulture), yPos + (tableRowHeight / 2 + tableRowHeight * res) + 1));
 									//passed
 									break;
 								}
@@ -296,8 +296,8 @@ namespace BatchCapture
 								{
 									elemntSize = ev.Graphics.MeasureString("Failed", regularText);
 									int ewidth = Convert.ToInt32(elemntSize.Width, CultureInfo.InvariantCulture);
-									ev.Graphics.DrawLine(gray, messageRightSpacing - paperWidth / 4, yPos + tableRowHeight / 2 + tableRowHeight * res, messageRightSpacing - paperWidth * 3 / 4, yPos + (tableRowHeight / 2 + tableRowHeight * res));
-									ev.Graphics.DrawString("Failed", regularText, CurrentBrush, new System.Drawing.Point(messageRightSpacing - Convert.ToInt32(paperWidth * 1, CultureInfo.InvariantCulture) + Convert.ToInt32(paperWidth / 2 - ewidth / 2, CultureInfo.InvariantCulture), yPos + (tableRowHeight / 2 + tableRowHeight * res) + 1));
+									ev.Graphics.DrawLine(gray, messageRightSpacing - columnWidth / 4, yPos + tableRowHeight / 2 + tableRowHeight * res, messageRightSpacing - columnWidth * 3 / 4, yPos + (tableRowHeight / 2 + tableRowHeight * res));
+									ev.Graphics.DrawString("Failed", regularText, CurrentBrush, new System.Drawing.Point(messageRightSpacing - Convert.ToInt32(columnWidth * 1, CultureInfo.InvariantCulture) + Convert.ToInt32(columnWidth / 2 - ewidth / 2, CultureInfo.InvariantCulture), yPos + (tableRowHeight / 2 + tableRowHeight * res) + 1));
 									//failed
 									break;
 								}
@@ -305,8 +305,8 @@ namespace BatchCapture
 								{
 									elemntSize = ev.Graphics.MeasureString("Incomplete", regularText);
 									int ewidth = Convert.ToInt32(elemntSize.Width, CultureInfo.InvariantCulture);
-									ev.Graphics.DrawLine(gray, messageRightSpacing - paperWidth / 4, yPos + tableRowHeight / 2 + tableRowHeight * res, messageRightSpacing - paperWidth * 3 / 4, yPos + (tableRowHeight / 2 + tableRowHeight * res));
-									ev.Graphics.DrawString("Incomplete", regularText, CurrentBrush, new System.Drawing.Point(messageRightSpacing - Convert.ToInt32(paperWidth * 1, CultureInfo.InvariantCulture) + Convert.ToInt32(paperWidth / 2 - ewidth / 2, CultureInfo.InvariantCulture), yPos + (tableRowHeight / 2 + tableRowHeight * res) + 1));
+									ev.Graphics.DrawLine(gray, messageRightSpacing - columnWidth / 4, yPos + tableRowHeight / 2 + tableRowHeight * res, messageRightSpacing - columnWidth * 3 / 4, yPos + (tableRowHeight / 2 + tableRowHeight * res));
+									ev.Graphics.DrawString("Incomplete", regularText, CurrentBrush, new System.Drawing.Point(messageRightSpacing - Convert.ToInt32(columnWidth * 1, CultureInfo.InvariantCulture) + Convert.ToInt32(columnWidth / 2 - ewidth / 2, CultureInfo.InvariantCulture), yPos + (tableRowHeight / 2 + tableRowHeight * res) + 1));
 									//incomplete
 									break;
 								}
@@ -314,8 +314,8 @@ namespace BatchCapture
 								{
 									elemntSize = ev.Graphics.MeasureString("No Results", regularText);
 									int ewidth = Convert.ToInt32(elemntSize.Width);
-									ev.Graphics.DrawLine(gray, messageRightSpacing - paperWidth / 4, yPos + tableRowHeight / 2 + tableRowHeight * res, messageRightSpacing - paperWidth * 3 / 4, yPos + (tableRowHeight / 2 + tableRowHeight * res));
-									ev.Graphics.DrawString("No Results", regularText, CurrentBrush, new System.Drawing.Point(messageRightSpacing - Convert.ToInt32(paperWidth * 1, CultureInfo.InvariantCulture) + Convert.ToInt32(paperWidth / 2 - ewidth / 2, CultureInfo.InvariantCulture), yPos + (tableRowHeight / 2 + tableRowHeight * res) + 1));
+									ev.Graphics.DrawLine(gray, messageRightSpacing - columnWidth / 4, yPos + tableRowHeight / 2 + tableRowHeight * res, messageRightSpacing - columnWidth * 3 / 4, yPos + (tableRowHeight / 2 + tableRowHeight * res));
+									ev.Graphics.DrawString("No Results", regularText, CurrentBrush, new System.Drawing.Point(messageRightSpacing - Convert.ToInt32(columnWidth * 1, CultureInfo.InvariantCulture) + Convert.ToInt32(columnWidth / 2 - ewidth / 2, CultureInfo.InvariantCulture), yPos + (tableRowHeight / 2 + tableRowHeight * res) + 1));
 									break;
 								}
 						}
@@ -340,10 +340,10 @@ namespace BatchCapture
 			var tableCols = currentVehicle.StudsCnt.Max() + 1;
 
 			//Set the largest note width for this session print out.
-			var paperWidth = (ev.PageSettings.PaperSize.Width - 80f) / tableCols;
+			var columnWidth = (ev.PageSettings.PaperSize.Width - 80f) / tableCols;
 
 			//move right for better look
-			int messageRightSpacing = 40 + Convert.ToInt32(paperWidth, CultureInfo.InvariantCulture);
+			int messageRightSpacing = 40 + Convert.ToInt32(columnWidth, CultureInfo.InvariantCulture);
 
 			int res = 0;
 			int doubleWheels = 0, singleWheels = 0, steerWheels = 0;
@@ -560,15 +560,15 @@ namespace BatchCapture
 
 							//Work out the widths and dimensions of each element by adding them all together.
 							int eWidth = Convert.ToInt32(ev.Graphics.MeasureString(line, regularText).Width, CultureInfo.InvariantCulture);
-							int eMidpoint = Convert.ToInt32(paperWidth / 2, CultureInfo.InvariantCulture) - eWidth / 2;
+							int eMidpoint = Convert.ToInt32(columnWidth / 2, CultureInfo.InvariantCulture) - eWidth / 2;
 							//create an outlined box with the same dimensions as the wording
-							ev.Graphics.DrawRectangle(black, messageRightSpacing + paperWidth * j, yPos + tableRowHeight, paperWidth, tableRowHeight);
-							ev.Graphics.DrawString(line, regularText, CurrentBrush, new System.Drawing.Point(messageRightSpacing + Convert.ToInt32((paperWidth * j), CultureInfo.InvariantCulture) + eMidpoint, yPos + (tableRowHeight / 3 + (tableRowHeight * 1))));
+							ev.Graphics.DrawRectangle(black, messageRightSpacing + columnWidth * j, yPos + tableRowHeight, columnWidth, tableRowHeight);
+							ev.Graphics.DrawString(line, regularText, CurrentBrush, new System.Drawing.Point(messageRightSpacing + Convert.ToInt32((columnWidth * j), CultureInfo.InvariantCulture) + eMidpoint, yPos + (tableRowHeight / 3 + (tableRowHeight * 1))));
 							// The wheel label and status are drawn once, after the last fastener
 							// column, when passed already reflects every stud.
 							if (j == currentVehicle.StudsCnt.Max() - 1)
 							{
-								ev.Graphics.DrawRectangle(black, messageRightSpacing - paperWidth, yPos + tableRowHeight, paperWidth, tableRowHeight);
+								ev.Graphics.DrawRectangle(black, messageRightSpacing - columnWidth, yPos + tableRowHeight, columnWidth, tableRowHeight);
 								var str = "";
 								if (currentVehicle.InnerWheels)
 								{
@@ -599,39 +599,39 @@ namespace BatchCapture
 									str = loc.ToString();
 								}
 								int wWidth = Convert.ToInt32(ev.Graphics.MeasureString(str.ToString(), headingFont).Width, CultureInfo.InvariantCulture);
-								int wMidpoint = Convert.ToInt32(paperWidth / 2, CultureInfo.InvariantCulture) - wWidth / 2;
-								ev.Graphics.DrawString(str.ToString(), headingFont, new SolidBrush(Color.Black), new System.Drawing.Point(messageRightSpacing - Convert.ToInt32((paperWidth * 1), CultureInfo.InvariantCulture) + wMidpoint, yPos + tableRowHeight + 1));
+								int wMidpoint = Convert.ToInt32(columnWidth / 2, CultureInfo.InvariantCulture) - wWidth / 2;
+								ev.Graphics.DrawString(str.ToString(), headingFont, new SolidBrush(Color.Black), new System.Drawing.Point(messageRightSpacing - Convert.ToInt32((columnWidth * 1), CultureInfo.InvariantCulture) + wMidpoint, yPos + tableRowHeight + 1));
 								switch (passed)
 								{
 									case 1:
 										{
 											var size = Convert.ToInt32(ev.Graphics.MeasureString("Passed", regularText).Width, CultureInfo.InvariantCulture);
-											ev.Graphics.DrawLine(gray, messageRightSpacing - paperWidth / 4, yPos + tableRowHeight / 2 + tableRowHeight, messageRightSpacing - paperWidth * 3 / 4, yPos + (tableRowHeight / 2 + tableRowHeight));
-											ev.Graphics.DrawString("Passed", regularText, CurrentBrush, new System.Drawing.Point(messageRightSpacing - Convert.ToInt32((paperWidth * 1), CultureInfo.InvariantCulture) + (Convert.ToInt32(paperWidth / 2, CultureInfo.InvariantCulture) - size / 2), yPos + (tableRowHeight / 2 + tableRowHeight)));
+											ev.Graphics.DrawLine(gray, messageRightSpacing - columnWidth / 4, yPos + tableRowHeight / 2 + tableRowHeight, messageRightSpacing - columnWidth * 3 / 4, yPos + (tableRowHeight / 2 + tableRowHeight));
+											ev.Graphics.DrawString("Passed", regularText, CurrentBrush, new System.Drawing.Point(messageRightSpacing - Convert.ToInt32((columnWidth * 1), CultureInfo.InvariantCulture) + (Convert.ToInt32(columnWidth / 2, CultureInfo.InvariantCulture) - size / 2), yPos + (tableRowHeight / 2 + tableRowHeight)));
 											//passed
 											break;
 										}
 									case 2:
 										{
 											var size = Convert.ToInt32(ev.Graphics.MeasureString("Failed", regularText).Width, CultureInfo.InvariantCulture);
-											ev.Graphics.DrawLine(gray, messageRightSpacing - paperWidth / 4, yPos + tableRowHeight / 2 + tableRowHeight, messageRightSpacing - paperWidth * 3 / 4, yPos + (tableRowHeight / 2 + tableRowHeight));
-											ev.Graphics.DrawString("Failed", regularText, CurrentBrush, new System.Drawing.Point(messageRightSpacing - Convert.ToInt32((paperWidth * 1), CultureInfo.InvariantCulture) + (Convert.ToInt32(paperWidth / 2, CultureInfo.InvariantCulture) - size / 2), yPos + (tableRowHeight / 2 + tableRowHeight)));
+											ev.Graphics.DrawLine(gray, messageRightSpacing - columnWidth / 4, yPos + tableRowHeight / 2 + tableRowHeight, messageRightSpacing - columnWidth * 3 / 4, yPos + (tableRowHeight / 2 + tableRowHeight));
+											ev.Graphics.DrawString("Failed", regularText, CurrentBrush, new System.Drawing.Point(messageRightSpacing - Convert.ToInt32((columnWidth * 1), CultureInfo.InvariantCulture) + (Convert.ToInt32(columnWidth / 2, CultureInfo.InvariantCulture) - size / 2), yPos + (tableRowHeight / 2 + tableRowHeight)));
 											//failed
 											break;
 										}
 									case 3:
 										{
 											int ewidth = Convert.ToInt32(ev.Graphics.MeasureString("Incomplete", regularText).Width, CultureInfo.InvariantCulture);
-											ev.Graphics.DrawLine(gray, messageRightSpacing - paperWidth / 4, yPos + tableRowHeight / 2 + tableRowHeight, messageRightSpacing - paperWidth * 3 / 4, yPos + (tableRowHeight / 2 + tableRowHeight));
-											ev.Graphics.DrawString("Incomplete", regularText, CurrentBrush, new System.Drawing.Point(messageRightSpacing - Convert.ToInt32(paperWidth * 1) + (Convert.ToInt32(paperWidth / 2, CultureInfo.InvariantCulture) - ewidth / 2), yPos + (tableRowHeight / 2 + tableRowHeight)));
+											ev.Graphics.DrawLine(gray, messageRightSpacing - columnWidth / 4, yPos + tableRowHeight / 2 + tableRowHeight, messageRightSpacing - columnWidth * 3 / 4, yPos + (tableRowHeight / 2 + tableRowHeight));
+											ev.Graphics.DrawString("Incomplete", regularText, CurrentBrush, new System.Drawing.Point(messageRightSpacing - Convert.ToInt32(columnWidth * 1) + (Convert.ToInt32(columnWidth / 2, CultureInfo.InvariantCulture) - ewidth / 2), yPos + (tableRowHeight / 2 + tableRowHeight)));
 											//incomplete
 											break;
 										}
 									default:
 										{
 											int ewidth = Convert.ToInt32(ev.Graphics.MeasureString("No Results", regularText).Width, CultureInfo.InvariantCulture);
-											ev.Graphics.DrawLine(gray, messageRightSpacing - paperWidth / 4, yPos + tableRowHeight / 2 + tableRowHeight, messageRightSpacing - paperWidth * 3 / 4, yPos + (tableRowHeight / 2 + tableRowHeight));
-											ev.Graphics.DrawString("No Results", regularText, CurrentBrush, new System.Drawing.Point(messageRightSpacing - Convert.ToInt32(paperWidth * 1) + (Convert.ToInt32(paperWidth / 2, CultureInfo.InvariantCulture) - ewidth / 2), yPos + (tableRowHeight / 2 + tableRowHeight)));
+											ev.Graphics.DrawLine(gray, messageRightSpacing - columnWidth / 4, yPos + tableRowHeight / 2 + tableRowHeight, messageRightSpacing - columnWidth * 3 / 4, yPos + (tableRowHeight / 2 + tableRowHeight));
+											ev.Graphics.DrawString("No Results", regularText, CurrentBrush, new System.Drawing.Point(messageRightSpacing - Convert.ToInt32(columnWidth * 1) + (Convert.ToInt32(columnWidth / 2, CultureInfo.InvariantCulture) - ewidth / 2), yPos + (tableRowHeight / 2 + tableRowHeight)));
 											break;
 										}
 								}
