@@ -220,17 +220,17 @@ namespace BatchCapture
 						int eMidpoint = Convert.ToInt32(columnWidth / 2, CultureInfo.InvariantCulture) - eWidth / 2;
 
 						int index = 0;
-						int tableIndex = wheelResults.ColumnCount;
+						int printedColumns = wheelResults.ColumnCount;
 						// With angle enabled only the first half of the grid columns is printed,
 						// and an odd column count rounds down.
 						if (angle_Enabled)
 						{
-							tableIndex = wheelResults.ColumnCount / 2;
+							printedColumns = wheelResults.ColumnCount / 2;
 						}
 						ev.Graphics.DrawRectangle(black, messageRightSpacing - columnWidth * 1, yPos + (tableRowHeight * res), columnWidth, tableRowHeight);
 						ev.Graphics.DrawString(str, headingFont, new SolidBrush(Color.Black), new System.Drawing.Point(messageRightSpacing - Convert.ToInt32(columnWidth, CultureInfo.InvariantCulture) + eMidpoint, yPos + (tableRowHeight * res) + 1));
 						int passed = 0;
-						for (int j = 0; j < tableIndex; j++)
+						for (int j = 0; j < printedColumns; j++)
 						{
 							//Create an element string with all the element details that we need.
 							var line = Convert.ToString(wheelResults.Rows[row].Cells[index].Value, CultureInfo.InvariantCulture);
