@@ -53,20 +53,20 @@ namespace BatchCapture
         /// The grid columns (0-3) that hold a wheel on this row: 0 and 3 are the outer wheels, 1 and 2
         /// the inner wheels of a double axle when inner wheels are enabled.
         /// </summary>
-        public int[] Positions(int wheel)
+        public int[] Positions(int axle)
         {
-            return Axles[wheel] == 2 && InnerWheels ? new[] { 0, 1, 2, 3 } : new[] { 0, 3 };
+            return Axles[axle] == 2 && InnerWheels ? new[] { 0, 1, 2, 3 } : new[] { 0, 3 };
         }
 
         /// <summary>The wheel index of a row and column, or -1 when no wheel is there.</summary>
-        public int ConvertToWheelRes(int wheel, int position)
+        public int ConvertToWheelRes(int axle, int position)
         {
-            int index = Array.IndexOf(Positions(wheel), position);
+            int index = Array.IndexOf(Positions(axle), position);
             if (index < 0)
             {
                 return -1;
             }
-            for (int row = 0; row < wheel; row++)
+            for (int row = 0; row < axle; row++)
             {
                 index += Positions(row).Length;
             }
@@ -89,9 +89,9 @@ namespace BatchCapture
         }
 
         /// <summary>The zero-based hub of a row and column: two hubs per axle, left then right.</summary>
-        public int Currentwheel_Loc(int wheel, int position)
+        public int Currentwheel_Loc(int axle, int position)
         {
-            return 2 * wheel + (position < 2 ? 0 : 1);
+            return 2 * axle + (position < 2 ? 0 : 1);
         }
     }
 }
