@@ -177,7 +177,7 @@ namespace BatchCapture
             Preset param;
             using (SQLiteCommand command = new SQLiteCommand(BatchCapture.DAL.Database.Open()))
             {
-                command.CommandText = "SELECT TorqueHigh, TorqueLow, TargetTorque, AngleMin, AngleMax, Cycles, Units, JobName FROM SavedParameters WHERE TagID=@Tag ".ToString();
+                command.CommandText = "SELECT TorqueHigh, TorqueLow, TargetTorque, AngleMin, AngleMax, Cycles, Units, JobName FROM SavedParameters WHERE TagID=@Tag ";
 
                 command.Parameters.Add(new SQLiteParameter("@Tag", tag));
 

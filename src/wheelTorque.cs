@@ -598,9 +598,9 @@ namespace BatchCapture
 									var loc = indx + 1;
 									str = loc.ToString();
 								}
-								int wWidth = Convert.ToInt32(ev.Graphics.MeasureString(str.ToString(), headingFont).Width, CultureInfo.InvariantCulture);
+								int wWidth = Convert.ToInt32(ev.Graphics.MeasureString(str, headingFont).Width, CultureInfo.InvariantCulture);
 								int wMidpoint = Convert.ToInt32(columnWidth / 2, CultureInfo.InvariantCulture) - wWidth / 2;
-								ev.Graphics.DrawString(str.ToString(), headingFont, new SolidBrush(Color.Black), new System.Drawing.Point(messageRightSpacing - Convert.ToInt32((columnWidth * 1), CultureInfo.InvariantCulture) + wMidpoint, yPos + tableRowHeight + 1));
+								ev.Graphics.DrawString(str, headingFont, new SolidBrush(Color.Black), new System.Drawing.Point(messageRightSpacing - Convert.ToInt32((columnWidth * 1), CultureInfo.InvariantCulture) + wMidpoint, yPos + tableRowHeight + 1));
 								switch (passed)
 								{
 									case 1:
