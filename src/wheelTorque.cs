@@ -481,9 +481,7 @@ namespace BatchCapture
 						}
 					}
 					//print table\
-					string[] sessionDetials;
-					sessionDetials = new string[] { "Mileage: " + Convert.ToString(Mileages[mileageIndx], CultureInfo.InvariantCulture), "Date Range: " + timedate, "Transducer ID: " + wrenchID, "Operator: " + operatorID };
-					PrintTableheadings(ev, "Retorque results", sessionDetials);
+					PrintTableheadings(ev, "Retorque results", new string[] { "Mileage: " + Convert.ToString(Mileages[mileageIndx], CultureInfo.InvariantCulture), "Date Range: " + timedate, "Transducer ID: " + wrenchID, "Operator: " + operatorID });
 				//move down so we dont overLAP
 				int height = tableRowHeight * 6 + yPos;
 				if (height > ev.PageSettings.Bounds.Height - 80)
