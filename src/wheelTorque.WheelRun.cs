@@ -214,7 +214,7 @@ namespace BatchCapture
             SelectWheel_SizeChanged(this, EventArgs.Empty);
         }
 
-        private void ResultsDGV_SelectionChanged(object sender, EventArgs e)
+        private void SelectWheelDGV_SelectionChanged(object sender, EventArgs e)
         {
             foreach (DataGridViewCell wheelCell in selectWheelDGV.Rows.Cast<DataGridViewRow>().SelectMany(row => row.Cells.Cast<DataGridViewCell>()).Where(c => c.Tag is Color))
             {
@@ -736,13 +736,13 @@ namespace BatchCapture
         }
 
         /// <summary>Installation report.</summary>
-        private void ButtonModified1_Click(object sender, EventArgs e)
+        private void InstallReport_Click(object sender, EventArgs e)
         {
             PrintWheelReport(2);
         }
 
         /// <summary>Retorque report.</summary>
-        private void ButtonModified2_Click(object sender, EventArgs e)
+        private void PrintRetorqueBtn_Click(object sender, EventArgs e)
         {
             PrintWheelReport(3);
         }

@@ -658,7 +658,7 @@ namespace BatchCapture
         }
 
         /// <summary>Save Parameters.</summary>
-        private void RunTest_Click(object sender, EventArgs e)
+        private void SaveParamsBtn_Click(object sender, EventArgs e)
         {
             string error = CheckParameters();
             if (error != null)
@@ -717,7 +717,7 @@ namespace BatchCapture
         }
 
         /// <summary>Hide reporting.</summary>
-        private void ButtonModified1_Click_1(object sender, EventArgs e)
+        private void HideReporting_Click(object sender, EventArgs e)
         {
             reportListPanel.Visible = false;
             addVehiclePan.Visible = true;
