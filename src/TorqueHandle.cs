@@ -54,16 +54,16 @@ namespace BatchCapture{
             List<TorqueHandle> lst = new List<TorqueHandle>();
             int errorCount = 0;
             foreach (string[] fields in ReadFields(fileName)) {
-                int ciD; double breakpoint; TorqueUnits units;
+                int colourID; double breakpoint; TorqueUnits units;
                 // A failed parse leaves 0. ARGB 0 is refused by the int constructor, so the
                 // colour-name form is tried next.
-                int.TryParse(fields[0], out ciD);
+                int.TryParse(fields[0], out colourID);
                 // Parsed with the current culture, which ToString also uses when writing. A
                 // failed parse leaves 0, which is inside the allowed range.
                 double.TryParse(fields[1], out breakpoint);
                 units = TorqueUnitHelper.GetTorqueUnits(fields[2], false);
                 try {
-                    lst.Add(new TorqueHandle(ciD, breakpoint, units));
+                    lst.Add(new TorqueHandle(colourID, breakpoint, units));
                 } catch (ArgumentException) {
                     try {
                         // This covers a colour written by name, such as "Red". A line that
