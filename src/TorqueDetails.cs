@@ -302,7 +302,7 @@ namespace BatchCapture
                 AutoSize = true,
                 AutoSizeMode = AutoSizeMode.GrowAndShrink
             };
-            colorBtn.Click += new EventHandler(ButtonStyle_Click);
+            colorBtn.Click += new EventHandler(ColorBtn_Click);
             // Same row 2 as in the validator layout.
             tableLayoutPanel1.Controls.Add(colorBtn, 1, 2);
             // Add Hanlde Color Label
@@ -324,7 +324,7 @@ namespace BatchCapture
         /// <summary>
         /// The exact-type test means only a plain Button opens the picker.
         /// </summary>
-        private void ButtonStyle_Click(object sender, EventArgs e)
+        private void ColorBtn_Click(object sender, EventArgs e)
         {
             if (!sender.GetType().Equals(typeof(Button)))
             {
