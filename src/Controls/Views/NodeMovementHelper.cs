@@ -141,8 +141,8 @@ namespace BatchCapture.Controls.Views
         }
 
         /// <summary>
-        /// Moves a nested node up one level. Here grandParent holds the node's direct parent and
-        /// parent holds the level above that. Top-level nodes are left in place.
+        /// Moves a nested node up one level. Here oldParent holds the node's direct parent and
+        /// newParent holds the level above that. Top-level nodes are left in place.
         /// </summary>
         public static void PromoteNode(
             this IList<ITorqueSequenceParameter> list,
@@ -154,8 +154,8 @@ namespace BatchCapture.Controls.Views
                 return;
             if (list.Contains(node))
                 return;
-            ITorqueSequence parent = ProcessTorqueFactory.CreateSequenceParameter();
-            ITorqueSequence grandParent = ProcessTorqueFactory.CreateSequenceParameter();
+            ITorqueSequence newParent = ProcessTorqueFactory.CreateSequenceParameter();
+            ITorqueSequence oldParent = ProcessTorqueFactory.CreateSequenceParameter();
             try
             {
                 foreach(var sp in list)
@@ -163,23 +163,23 @@ namespace BatchCapture.Controls.Views
                     var par = FindNodeParentsFromTopNode(sp, node.Id, TorqueSequenceActions.FindFirst);
                     if (par != null && par.Count > 0)
                     {
-                        grandParent = par.ElementAt(0);
+                        oldParent = par.ElementAt(0);
                         break;
                     }
                 }
                 foreach (var n in list)
                 {
-                    var par = FindNodeParentsFromTopNode(n, grandParent.Id, TorqueSequenceActions.FindFirst);
+                    var par = FindNodeParentsFromTopNode(n, oldParent.Id, TorqueSequenceActions.FindFirst);
                     if (par != null && par.Count > 0)
                     {
-                        parent = par.ElementAt(0);
+                        newParent = par.ElementAt(0);
                         break;
                     }
                     else
                     {
                         // Reset on every miss, so if no subtree holds the direct parent, the node
                         // goes to the top-level list.
-                        parent = null;
+                        newParent = null;
                     }
                 }
             }
@@ -188,16 +188,16 @@ namespace BatchCapture.Controls.Views
                 return;
             }
             
-            if (parent == null)
+            if (newParent == null)
             {
                 list.Add(node);
             }
             else
             {
-                parent.ChildSequences.Add(node);
+                newParent.ChildSequences.Add(node);
             }
             // Removed from its old parent only after being appended at the end of its new level.
-            grandParent.ChildSequences.Remove(node);
+            oldParent.ChildSequences.Remove(node);
             node.IsSelected = true;
         }
 
@@ -221,7 +221,7 @@ namespace BatchCapture.Controls.Views
                 return;
             }
 
-            ITorqueSequence grandParent = null;
+            ITorqueSequence parent = null;
             foreach (var n in list)
             {
                 var par = FindNodeParentsFromTopNode(n, node.Id, TorqueSequenceActions.FindFirst);
@@ -229,7 +229,7 @@ namespace BatchCapture.Controls.Views
                 {
                     if (par.Count > 0)
                     {
-                        grandParent = par.ElementAt(0);
+                        parent = par.ElementAt(0);
                     }
                     else
                     {
@@ -238,13 +238,13 @@ namespace BatchCapture.Controls.Views
                 }
             }
 
-            if (grandParent != null)
+            if (parent != null)
             {
-                var index = grandParent.ChildSequences.IndexOf(node);
+                var index = parent.ChildSequences.IndexOf(node);
                 if (index > 0)
                 {
-                    grandParent.ChildSequences.Remove(node);
-                    grandParent.ChildSequences.Insert(index - 1, node);
+                    parent.ChildSequences.Remove(node);
+                    parent.ChildSequences.Insert(index - 1, node);
                 }
             }
         }
@@ -265,7 +265,7 @@ namespace BatchCapture.Controls.Views
                 return;
             }
 
-            ITorqueSequence grandParent = null;
+            ITorqueSequence parent = null;
             foreach(var n in list)
             {
                 var par = FindNodeParentsFromTopNode(n, node.Id, TorqueSequenceActions.FindFirst);
@@ -273,7 +273,7 @@ namespace BatchCapture.Controls.Views
                 {
                     if (par.Count > 0)
                     {
-                        grandParent = par.ElementAt(0);
+                        parent = par.ElementAt(0);
                     }
                     else
                     {
@@ -282,13 +282,13 @@ namespace BatchCapture.Controls.Views
                 }
             }
 
-            if (grandParent != null)
+            if (parent != null)
             {
-                var index = grandParent.ChildSequences.IndexOf(node);
-                if (index < grandParent.ChildSequences.Count - 1)
+                var index = parent.ChildSequences.IndexOf(node);
+                if (index < parent.ChildSequences.Count - 1)
                 {
-                    grandParent.ChildSequences.Remove(node);
-                    grandParent.ChildSequences.Insert(index + 1, node);
+                    parent.ChildSequences.Remove(node);
+                    parent.ChildSequences.Insert(index + 1, node);
                 }
             }
         }
