@@ -14,7 +14,7 @@ namespace BatchCapture.Controls.Views
         /// <summary>
         /// Counts calls to AddNode. The new node's Id comes from Random, not from this counter.
         /// </summary>
-        public static int nodeId = 0;
+        public static int nodesAdded = 0;
 
         private static Random Random = new Random();
         /// <summary>
@@ -56,7 +56,7 @@ namespace BatchCapture.Controls.Views
             var n = ProcessTorqueFactory.CreateSequenceParameter();
             n.IsSelected = true;
             n.Id = Random.Next(MaxRandom);
-            nodeId++;
+            nodesAdded++;
             // A child appended to a parent gets no Index. A top-level node gets Index equal to the
             // count before Add, which is its position.
             if (node != null)
