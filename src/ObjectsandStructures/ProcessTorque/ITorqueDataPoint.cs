@@ -47,13 +47,13 @@ namespace BatchCapture.ObjectsandStructures.ProcessTorque
 
         event EventHandler Disposed;
 
-        void UpdateUnscaledLocation(Point newLocation, Point errorMargin);
+        void UpdateUnscaledLocation(Point newLocation, Point imageLocation);
 
         /// <summary>
         /// Recomputes the scaled values from UnscaledPoint and OrginalImageSize; call it again
         /// whenever the target rectangle changes, or DisplayLocation keeps the old scale.
         /// </summary>
-        void ScaleToRectangle(Rectangle imageSize);
+        void ScaleToRectangle(Rectangle imageArea);
 
         string ToString();
 

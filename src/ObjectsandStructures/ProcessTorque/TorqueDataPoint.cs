@@ -59,21 +59,21 @@ namespace BatchCapture.ObjectsandStructures.ProcessTorque
         public ExtensionDataObject ExtensionData { get; set; }
 
         /// <summary>
-        /// Places the stud at a point of the shown picture; errorMargin is where the picture's
+        /// Places the stud at a point of the shown picture; imageLocation is where the picture's
         /// top-left corner is shown.
         /// </summary>
-        public void UpdateUnscaledLocation(Point newLocation, Point errorMargin)
+        public void UpdateUnscaledLocation(Point newLocation, Point imageLocation)
         {
-            UnscaledPoint = new Point((int)Math.Round((newLocation.X - errorMargin.X) / _scale),
-                (int)Math.Round((newLocation.Y - errorMargin.Y) / _scale));
+            UnscaledPoint = new Point((int)Math.Round((newLocation.X - imageLocation.X) / _scale),
+                (int)Math.Round((newLocation.Y - imageLocation.Y) / _scale));
         }
 
-        public void ScaleToRectangle(Rectangle imageSize)
+        public void ScaleToRectangle(Rectangle imageArea)
         {
-            _scale = OrginalImageSize.Width > 0 ? (double)imageSize.Width / OrginalImageSize.Width : 1;
+            _scale = OrginalImageSize.Width > 0 ? (double)imageArea.Width / OrginalImageSize.Width : 1;
             IconSize = new Size((int)Math.Round(UnscaledIconSize.Width * _scale), (int)Math.Round(UnscaledIconSize.Height * _scale));
-            DisplayLocation = new Point(imageSize.X + (int)Math.Round(UnscaledPoint.X * _scale) - IconSize.Width / 2,
-                imageSize.Y + (int)Math.Round(UnscaledPoint.Y * _scale) - IconSize.Height / 2);
+            DisplayLocation = new Point(imageArea.X + (int)Math.Round(UnscaledPoint.X * _scale) - IconSize.Width / 2,
+                imageArea.Y + (int)Math.Round(UnscaledPoint.Y * _scale) - IconSize.Height / 2);
             OnPropertyChanged(nameof(IconSize));
             OnPropertyChanged(nameof(DisplayLocation));
         }
