@@ -178,10 +178,10 @@ namespace BatchCapture.ObjectsandStructures.ProcessTorque.Reporting {
         }
 
         private void PrintHeader(IPrintingSection section, PrintPageEventArgs e) {
-            string log = ReportingValueConverters.GetName(section.SectionType) + ": ";
-            e.Graphics.DrawString(log, HeadingFont, new SolidBrush(Color.Black), new PointF
+            string header = ReportingValueConverters.GetName(section.SectionType) + ": ";
+            e.Graphics.DrawString(header, HeadingFont, new SolidBrush(Color.Black), new PointF
                 (this.RemainingPrintBounds.Left, this.RemainingPrintBounds.Top));
-            this.RemainingPrintBounds.Top += (int) (e.Graphics.MeasureString(log, HeadingFont).Height + LineSpacing);
+            this.RemainingPrintBounds.Top += (int) (e.Graphics.MeasureString(header, HeadingFont).Height + LineSpacing);
         }
 
         private void PrintResults(PrintPageEventArgs e, IReportingSectionList section) {
@@ -219,9 +219,9 @@ namespace BatchCapture.ObjectsandStructures.ProcessTorque.Reporting {
             // column and stops there. That leaves leftMargin at the start of the preset block.
             foreach (var column in section.Columns) {
                 if (column is ReportingResultColumn) {
-                    ReportingResultColumn tempResult = (ReportingResultColumn) column;
+                    ReportingResultColumn resultColumn = (ReportingResultColumn) column;
 
-                    if (tempResult.Type == ReportingResultColumnEnum.PresetName) {
+                    if (resultColumn.Type == ReportingResultColumnEnum.PresetName) {
                         break;
                     }
 
@@ -230,7 +230,7 @@ namespace BatchCapture.ObjectsandStructures.ProcessTorque.Reporting {
                             new Size(column.ColumnWidth, LineSpacing*2)));
 
 
-                    switch (tempResult.Type) {
+                    switch (resultColumn.Type) {
                         case ReportingResultColumnEnum.TorqueValue:
 
                             SizeF valStringLength = e.Graphics.MeasureString(valueHeader, this.SubHeadingFont);
@@ -277,7 +277,7 @@ namespace BatchCapture.ObjectsandStructures.ProcessTorque.Reporting {
                 if (!(column is ReportingResultColumn))
                     continue;
 
-                ReportingResultColumn tempResult = (ReportingResultColumn) column;
+                ReportingResultColumn resultColumn = (ReportingResultColumn) column;
 
                 SizeF tempStringLength = e.Graphics.MeasureString(column.Name, this.SubHeadingFont);
 
@@ -285,7 +285,7 @@ namespace BatchCapture.ObjectsandStructures.ProcessTorque.Reporting {
                 int topOffset = (int) (this.RemainingPrintBounds.Top + ((this.LineSpacing/2) -
                                                                         (tempStringLength.Height/2)));
 
-                switch (tempResult.Type) {
+                switch (resultColumn.Type) {
                     case ReportingResultColumnEnum.PresetName:
                     case ReportingResultColumnEnum.TorqueMax:
                     case ReportingResultColumnEnum.TorqueMin:
