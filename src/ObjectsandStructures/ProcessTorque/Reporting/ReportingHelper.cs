@@ -132,14 +132,14 @@ namespace BatchCapture.ObjectsandStructures.ProcessTorque.Reporting
 
                             foreach (var columnName in columnsToPrint)
                             {
-                                var rtr = ProcessTorqueFactory.CreateReportingResult();
+                                var cell = ProcessTorqueFactory.CreateReportingResult();
                                 // Puts the point's preset on the result before formatting, because
                                 // the preset columns read result.Preset. This changes the result
                                 // object itself.
                                 result.Preset = point.Point.Preset;
-                                rtr.Value = columnName.GetReportValue(result);
-                                rtr.Type = columnName;
-                                row.Result.Add(rtr);
+                                cell.Value = columnName.GetReportValue(result);
+                                cell.Type = columnName;
+                                row.Result.Add(cell);
                             }
                             // Row success comes from IsSuccess and does not depend on the Validity
                             // column.
@@ -269,12 +269,12 @@ namespace BatchCapture.ObjectsandStructures.ProcessTorque.Reporting
 
                     foreach (var columnName in requiredColumns)
                     {
-                        var rtr = ProcessTorqueFactory.CreateReportingResult();
+                        var cell = ProcessTorqueFactory.CreateReportingResult();
                         // No preset is copied onto the result here, and none of these columns
                         // reads result.Preset.
-                        rtr.Value = columnName.GetReportValue(result);
-                        rtr.Type = columnName;
-                        row.Result.Add(rtr);
+                        cell.Value = columnName.GetReportValue(result);
+                        cell.Type = columnName;
+                        row.Result.Add(cell);
                     }
                     row.Successful = result.IsSuccess();
 
@@ -331,17 +331,17 @@ namespace BatchCapture.ObjectsandStructures.ProcessTorque.Reporting
                     // would throw.
                     if (columnName == ReportingPresetColumnEnum.PresetId)
                     {
-                        var rtr = ProcessTorqueFactory.CreateReportingPreset();
-                        rtr.Value = preset.PresetId.ToString();
-                        rtr.Type = ReportingPresetColumnEnum.PresetId;
-                        row.Result.Add(rtr);
+                        var cell = ProcessTorqueFactory.CreateReportingPreset();
+                        cell.Value = preset.PresetId.ToString();
+                        cell.Type = ReportingPresetColumnEnum.PresetId;
+                        row.Result.Add(cell);
                     }
                     else
                     {
-                        var rtr = ProcessTorqueFactory.CreateReportingPreset();
-                        rtr.Value = columnName.GetPresetsValue(preset);
-                        rtr.Type = columnName;
-                        row.Result.Add(rtr);
+                        var cell = ProcessTorqueFactory.CreateReportingPreset();
+                        cell.Value = columnName.GetPresetsValue(preset);
+                        cell.Type = columnName;
+                        row.Result.Add(cell);
                     }
 
                 }
