@@ -272,9 +272,9 @@ namespace BatchCapture.ObjectsandStructures.ProcessTorque.Reporting
         /// <summary>
         /// Title text for each section type.
         /// </summary>
-        public static string GetName(this ReportSectionsEnum Column)
+        public static string GetName(this ReportSectionsEnum section)
         {
-            switch (Column)
+            switch (section)
             {
                 case ReportSectionsEnum.GeneralInformation:
                     return "Process Information";
