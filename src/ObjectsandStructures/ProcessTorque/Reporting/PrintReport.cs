@@ -198,7 +198,7 @@ namespace BatchCapture.ObjectsandStructures.ProcessTorque.Reporting {
                                                      this.SubHeadingFont).Width + (this.LineSpacing / 4));
 
                 for (int j = 0; j < section.Rows.Count; j++) {
-                    if (section.Rows[j].Result[i].Value.ToString().Length > columnNameLength) {
+                    if (section.Rows[j].Result[i].Value.Length > columnNameLength) {
                         columnNameLength = section.Rows[j].Result[i].Value.Length;
                         section.Columns[i].ColumnWidth = (int) e.Graphics.MeasureString(
                                                              section.Rows[j].Result[i].Value,

@@ -42,7 +42,7 @@ namespace BatchCapture.ObjectsandStructures.ProcessTorque.Reporting
                 graphics.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.HighQuality;
                 graphics.DrawImage(image, 0, 0, newWidth, newHeight);
             }
-            return (Image)newImage;
+            return newImage;
         }
 
         public static Image ScaleImage(Image image, Size size)
