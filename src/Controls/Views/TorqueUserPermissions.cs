@@ -59,7 +59,7 @@ namespace BatchCapture.Controls.Views
                 {
                     // Supervisor log-in is offered only to user levels whose integer value is
                     // below 2.
-                    if ((int)permissions.UserLevel < 2)
+                    if (permissions.UserLevel < Permissions.Supervisor)
                     {
                         actions.Add(ParameterHelper.GetString(val));
                     }
